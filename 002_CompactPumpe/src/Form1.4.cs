@@ -1,0 +1,476 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Linq;
+using System.Threading;
+using System.Text;
+using System.Windows.Forms;
+using System.IO;
+using System.Xml;
+using UsbLibrary;
+using UsbLibrary.Communication;
+using System.Runtime.InteropServices;
+using ZedGraph;
+using System.Resources;
+using System.Diagnostics;
+
+namespace CompactPumpe {
+    public partial class Form1 : Form {
+
+        public static int DevVendor = 0x0483;
+        public static int DevProduct = 0x5750;
+
+        private Bitmap GetCurveImage(DataCurve msg, int width, int height, int dpi) {
+            ZedGraphControl a = new ZedGraphControl();
+            int maximum = 0;
+            int wIndex = 0;
+            // Scans from the last sample down to index 1 for the highest value; index 0 is never
+            // compared, and with strict ">" the highest index wins on ties. If no sample exceeds
+            // zero, wIndex stays 0 and only the first sample is plotted.
+            for(var r = msg.Data.Length-1;r>0;r--) {
+                if(msg.Data[r]>maximum) {
+                    maximum = msg.Data[r];
+                    wIndex = r;
+                }
+            }
+            a.GraphPane.CurveList.Clear();
+            PointPairList pPower = new PointPairList();
+            PointPairList pRedMax = new PointPairList();
+            PointPairList pYellow = new PointPairList();
+            PointPairList pGreen = new PointPairList();
+            PointPairList pWhite = new PointPairList();
+            PointPairList pCur = new PointPairList();
+            double xDiff = (double)msg.StartCount * (double)50;
+            pCur.Add(new PointPair(0, 0));
+            // The tolerance band is DesiredPressure minus or plus the low and high derive
+            // percentages. Example: 200 with 10% and 15% gives 180 and 230.
+            decimal minimum = (decimal)msg.DesiredPressure - (decimal)msg.DesiredPressure * numDeriveLow.Value / 100;
+            decimal maximum2 = (decimal)msg.DesiredPressure + (decimal)msg.DesiredPressure * numDeriveHigh.Value / 100;
+            // Chart top is the larger of the peak sample and the upper band, plus 10. The peak
+            // here is the raw sample, not the doubled plotted value.
+            double hMax = maximum > Convert.ToDouble(maximum2) ? maximum + 10 : Convert.ToDouble(maximum2) + 10;
+            double desPressHalf = msg.DesiredPressure * 0.4;
+            pPower.Add(0, Convert.ToDouble(minimum));
+            pRedMax.Add(0, hMax);
+            pGreen.Add(0, Convert.ToDouble(maximum2));
+            pYellow.Add(0, Convert.ToDouble(msg.DesiredPressure));
+            pWhite.Add(0, desPressHalf);
+            // Samples are plotted only up to the peak, 50 x-units apart, starting at
+            // StartCount*50. Each stored value is doubled, so a sample of 60 plots at 120. After
+            // the peak the curve jumps to MaxPressure and drops to zero one unit later.
+            for (int i = 0; i <= wIndex; i++) {
+                pCur.Add(new PointPair(xDiff, msg.Data[i] * 2));
+                xDiff += 50;
+            }
+            pCur.Add(new PointPair(xDiff, msg.MaxPressure));
+            pCur.Add(new PointPair(xDiff + 1, 0));
+            // Band lines extend to twice the curve's end x so the filled zones reach past the
+            // curve.
+            pPower.Add(xDiff * 2, Convert.ToDouble(minimum));
+            pRedMax.Add(xDiff * 2, hMax);
+            pGreen.Add(xDiff * 2, Convert.ToDouble(maximum2));
+            pYellow.Add(xDiff * 2, Convert.ToDouble(msg.DesiredPressure));
+            pWhite.Add(xDiff * 2, desPressHalf);
+            LineItem tempRed = null, tempPower = null, tempGreen = null, tempYellow = null, tempWhite = null;
+            // Filled curves paint down to the axis, so order matters: later curves cover earlier
+            // ones. The top red zone goes first, then green, yellow, lower red and white, leaving
+            // stacked colour bands.
+            tempRed = a.GraphPane.AddCurve("redmax", pRedMax, Color.Black, SymbolType.None);
+            tempGreen = a.GraphPane.AddCurve("green", pGreen, Color.Black, SymbolType.None);
+            tempYellow = a.GraphPane.AddCurve("yellow", pYellow, Color.Black, SymbolType.None);
+            tempPower = a.GraphPane.AddCurve("redmin", pPower, Color.Black, SymbolType.None);
+            tempWhite = a.GraphPane.AddCurve("white", pWhite, Color.Black, SymbolType.None);
+            // Excluded from scaling so AxisChange fits the axes to the measured curve, not the
+            // doubled band width.
+            tempRed.IsScaleable = tempPower.IsScaleable = tempGreen.IsScaleable = tempYellow.IsScaleable = tempWhite.IsScaleable = false;
+            tempRed.Line.Fill = new Fill(new SolidBrush(Color.FromArgb(255, Color.Red)));
+            tempPower.Line.Fill = new Fill(new SolidBrush(Color.FromArgb(255, Color.Red)));
+            tempGreen.Line.Fill = new Fill(new SolidBrush(Color.FromArgb(255, Color.Green)));
+            tempYellow.Line.Fill = new Fill(new SolidBrush(Color.FromArgb(255, Color.Yellow)));
+            tempWhite.Line.Fill = new Fill(new SolidBrush(Color.White));
+            LineItem tempLine = a.GraphPane.AddCurve("Curve", pCur, Color.Black, SymbolType.None);
+            tempLine.Line.Color = Color.Blue;
+            tempLine.Line.Width = 2.0F;
+            a.GraphPane.Title.IsVisible = false;
+            a.GraphPane.Legend.IsVisible = false;
+            a.AxisChange();
+            a.Location = new System.Drawing.Point(10, 19);
+            a.Size = new System.Drawing.Size(680, 187);
+            a.Invalidate();
+            Bitmap graphics = a.GraphPane.GetImage(width, height, dpi);
+            a.Dispose();
+            return graphics; 
+        }
+
+        private delegate void OnDataRecieved(object sender, DataRecievedEventArgs args);
+
+        [UnmanagedFunctionPointer(CallingConvention.StdCall)]
+        public delegate void ProgressCallback(int value);
+
+        private delegate void Update(int perc, bool NewStatus, bool success);
+
+        private void checkBox1_CheckedChanged(object sender, EventArgs e) {
+            dtServiceDate.Enabled = checkBox1.Checked;
+        }
+
+        private void Form1_Load(object sender, EventArgs e) {
+            if (!deviceOnline) {
+                HideTabs();
+            }
+        }
+
+        private void button2_Click(object sender, EventArgs e) {
+            if(xmlOpenDialog.ShowDialog() == DialogResult.OK) {
+                txtParameterFile.Text = xmlOpenDialog.FileName;
+            }            
+        }
+
+        private void btnTransferParam_Click(object sender, EventArgs e) {
+            if (txtParameterFile.Text != null && File.Exists(txtParameterFile.Text)) {
+                XmlDocument document = new XmlDocument();
+                // No resolver is set, so external entities and DTDs in the parameter file are not
+                // fetched.
+                document.XmlResolver = null;
+                document.Load(txtParameterFile.Text);
+                // Each node's "name" is matched to a NumericUpDown in pnlSingleParam with the same
+                // control name; a missing "name" or "value" attribute throws. The "Service" node
+                // holds the service date as a Windows file time in UTC and its "enabled" flag.
+                foreach (XmlNode node in document.DocumentElement.ChildNodes) {
+                    foreach (Control contr in pnlSingleParam.Controls) {
+                        if (contr.Name == node.Attributes["name"].InnerText) {
+                            ((NumericUpDown)contr).Value = Convert.ToDecimal(node.Attributes["value"].InnerText);
+                            break;
+                        } else {
+                            if (node.Attributes["name"].InnerText == "Service") {
+                                if (node.Attributes["enabled"].InnerText == "1") {
+                                    dtServiceDate.Value = DateTime.FromFileTimeUtc(Convert.ToInt64(node.Attributes["value"].InnerText));
+                                    checkBox1.Checked = dtServiceDate.Enabled = true;
+                                } else {
+                                    dtServiceDate.Value = DateTime.FromFileTimeUtc(Convert.ToInt64(node.Attributes["value"].InnerText));
+                                    checkBox1.Checked = dtServiceDate.Enabled = false;;
+                                }
+                            }
+                        }
+                    }
+                }
+            }            
+            // Values are scaled to the device's integer units: operating time times 1000, voltages
+            // and current limit times 10. Example: 11.5 V becomes 115. Convert throws if a scaled
+            // value goes past the target type's range.
+            WriteQueue.Add(new WriteValue(CommandSet.MaxOperatingTime, Convert.ToUInt16(numMaxOperatingTime.Value * 1000), true));
+            WriteQueue.Add(new WriteValue(CommandSet.WarningVoltage, Convert.ToUInt16(numWarningVoltage.Value * 10), true));
+            WriteQueue.Add(new WriteValue(CommandSet.LimitVoltage, Convert.ToUInt16(numLimitVoltage.Value * 10), true));
+            WriteQueue.Add(new WriteValue(CommandSet.ServiceLimit, Convert.ToUInt32(numServiceLimit.Value), true));
+            // With the service date disabled, day, month and year are sent as zero.
+            WriteQueue.Add(new WriteValue(CommandSet.ServiceStartDay, Convert.ToByte(checkBox1.Checked ? dtServiceDate.Value.Day : 0), true));
+            WriteQueue.Add(new WriteValue(CommandSet.ServiceStartMonth, Convert.ToByte(checkBox1.Checked ? dtServiceDate.Value.Month : 0), true));
+            WriteQueue.Add(new WriteValue(CommandSet.ServiceStartYear, Convert.ToUInt16(checkBox1.Checked ? dtServiceDate.Value.Year : 0), true));
+            WriteQueue.Add(new WriteValue(CommandSet.TemperatureLimitMin, Convert.ToInt16(numTemperatureLimitMin.Value), true));
+            WriteQueue.Add(new WriteValue(CommandSet.TemperatureLimitMax, Convert.ToInt16(numTemperatureLimitMax.Value), true));
+            WriteQueue.Add(new WriteValue(CommandSet.PowerOffTime, Convert.ToUInt16(numPowerOffTime.Value), true));
+            WriteQueue.Add(new WriteValue(CommandSet.DesiredPressure, Convert.ToUInt16(numPressure.Value), true));
+            WriteQueue.Add(new WriteValue(CommandSet.Current_Limit, Convert.ToUInt16(numCurrent_Limit.Value * 10), true));
+            WriteQueue.Add(new WriteValue(CommandSet.ServoOverrunTime, Convert.ToUInt16(numServoOverrunTime.Value), true));
+            if (chkDateTime.Checked) {
+                byte[] tempDate = new byte[3];
+                // The device date is two-digit year, month, day. Time is seconds since midnight,
+                // e.g. 13:30:00 becomes 48600.
+                tempDate[0] = Convert.ToByte(DateTime.Now.Year - 2000);
+                tempDate[1] = Convert.ToByte(DateTime.Now.Month);
+                tempDate[2] = Convert.ToByte(DateTime.Now.Day);
+                WriteQueue.Add(new WriteValue(CommandSet.Date, tempDate, true));
+                WriteQueue.Add(new WriteValue(CommandSet.Time, Convert.ToInt32(DateTime.Now.TimeOfDay.TotalSeconds), true));
+            }
+            // Either reset box clears the same operating counter.
+            if (chkDelPressingCycles.Checked || chkDelServiceCounter.Checked) {
+                WriteQueue.Add(new WriteValue(CommandSet.OperatingCounter, Convert.ToInt32(0), true));
+            }
+            if (chkDelOpHours.Checked) {
+                WriteQueue.Add(new WriteValue(CommandSet.OperatingHours, Convert.ToInt32(0), true));
+            }
+            if (chkDelGuarantee.Checked) {
+                // Clearing the guarantee queues zero service date fields after the values above,
+                // so on the device the later writes replace any date chosen earlier.
+                WriteQueue.Add(new WriteValue(CommandSet.ServiceStartDay, 0, true));
+                WriteQueue.Add(new WriteValue(CommandSet.ServiceStartMonth, 0, true));
+                WriteQueue.Add(new WriteValue(CommandSet.ServiceStartYear, 0, true));
+            }
+            // Gives the UI a moment to update before queue sending starts.
+            System.Threading.Thread.Sleep(20);
+            Application.DoEvents();
+            Application.DoEvents();
+            // The queue count is recorded before sending starts so progress can be measured
+            // against it.
+            initialQueueCount = WriteQueue.Count;
+            StartWriteQueue();
+        }
+
+        private void btnDelPressingCycles_Click(object sender, EventArgs e) {
+        }
+
+        private void btnDelOpHours_Click(object sender, EventArgs e) {
+        }
+
+        private void btnResetGuarantee_Click(object sender, EventArgs e) {
+        }
+
+        private void reportToolStripMenuItem_Click(object sender, EventArgs e) {
+            // Polling is paused for the whole export and turned back on at the end, including
+            // after a cancelled dialog.
+            timerPolling.Enabled = false;
+            printDialog = new Form2();
+            printDialog.Owner = this;
+            printDialog.init();
+            DialogResult result = printDialog.ShowDialog(this);
+            if (result == DialogResult.OK) {
+                // Sorted so curve ids and report order ascend. repCurveIds points at this same
+                // list and is cleared at the end.
+                printDialog.selectedCurves.Sort();
+                SaveFileDialog sfd = new SaveFileDialog();
+                sfd.Filter = "PNG Images (*.png)|*.png";
+                if (sfd.ShowDialog() == DialogResult.OK) {
+                    bool next = true;
+                    int pageIndex = 0;
+                    repCurveIds = printDialog.selectedCurves;
+                    foreach(int curveId in printDialog.selectedCurves) {
+                        int i = Convert.ToInt32(curveId);
+                        // The curve request is 6 bytes: the 4-byte curve id in machine byte order
+                        // (little-endian on Windows), then a 2-byte sub-index of 0.
+                        byte[] index = new byte[6];
+                        byte[] tempIndex = BitConverter.GetBytes(i);
+                        byte[] subIndex = BitConverter.GetBytes(0);
+                        Array.Copy(tempIndex, index, 4);
+                        Array.Copy(subIndex, 0, index, 4, 2);
+                        WriteQueue.Add(new WriteValue(CommandSet.OperatingCurve, index,false));
+                    }                    
+                    currentRecvRepCurve = 0;
+                    StartWriteQueue();                    
+                    // Set after StartWriteQueue and one higher than the request count.
+                    initialQueueCount = printDialog.selectedCurves.Count + 1;
+                    // Busy-waits while pumping messages until the receive path sets
+                    // repCurvesFinished. This blocks further processing in this handler, and the
+                    // loop never ends if the flag is never set.
+                    while (!repCurvesFinished) {
+                        Application.DoEvents();
+                        Application.DoEvents();
+                        Application.DoEvents();
+                        Application.DoEvents();
+                    }
+                    repCurvesFinished = false;
+                    progressBar.Value = 0;
+                    while (next) {
+                        Bitmap myImage = new Bitmap(874, 1240);
+                        Rectangle borders = new Rectangle(new Point(20, 20), new Size(myImage.Width - 40, myImage.Height - 40));
+                        Graphics g = Graphics.FromImage(myImage);
+                        g.Clear(Color.White);
+                        Font titleFont = new Font("Arial", 14, System.Drawing.FontStyle.Bold);
+                        SizeF titleSize = g.MeasureString(ProtocolName, titleFont);
+                        g.FillRectangle(Brushes.LightGray, (float)borders.X, borders.Y, (float)borders.Width, titleSize.Height);                        
+                        g.DrawString(ProtocolName, titleFont, Brushes.Black, new PointF((float)borders.X, (float)borders.Y));
+                        int y = borders.Y + (int)titleSize.Height + 10;
+                        int h = 170;
+                        int[] cols = new int[] { borders.X, borders.X + (borders.Width / 5) + 10, borders.X + (borders.Width / 5) * 2 + 10, borders.X + (borders.Width / 5) * 3 + 10, borders.X + (borders.Width / 5) * 4 + 10 };
+                        // A curve block is drawn only if its 170-pixel height still fits above the
+                        // bottom margin. Otherwise the rest go to the next page.
+                        while (currentRepCurve < repCurves.Count && (y + h) < ((borders.Y + borders.Height) - 20)) {
+                            DataCurve selectedCurve = repCurves[currentRepCurve];
+                            Font curveFont = new Font("Arial", 12, System.Drawing.FontStyle.Bold);
+                            Font curveValFont = new Font("Arial", 11, System.Drawing.FontStyle.Regular);
+                            int counterHeight = (int)g.MeasureString(String.Format("#{0:D6}", repCurveIds[currentRepCurve]), curveFont).Height;
+                            g.DrawString(String.Format("#{0:D6}", repCurveIds[currentRepCurve]), curveFont, Brushes.Black, new PointF((float)cols[0], (float)y));
+                            // Curve date is stored as year, month, day and time as hour, minute.
+                            // An invalid combination throws here.
+                            g.DrawString(new DateTime((int)selectedCurve.Date[0], (int)selectedCurve.Date[1], (int)selectedCurve.Date[2], (int)selectedCurve.Time[0], (int)selectedCurve.Time[1], 0).ToString("g"), curveFont, Brushes.Black, new PointF((float)cols[1], (float)y));
+                            // The chart thumbnail runs from halfway between the last two columns
+                            // to the right border, 90 pixels high, at the page's DPI.
+                            Bitmap curveImage = GetCurveImage(selectedCurve, Convert.ToInt32(((borders.X + borders.Width) - cols[4]) + (cols[4] - cols[3]) / 2), 90, Convert.ToInt32(g.DpiX));
+                            g.DrawImage(curveImage, new Point(cols[4] - (cols[4] - cols[3]) / 2 - 5, y));
+                            y += counterHeight + 5;
+                            SizeF runningTimeTextSize = g.MeasureString(lbltotalRunningTime.Text, curveValFont, cols[1]-cols[0]);
+                            g.DrawString(lbltotalRunningTime.Text, curveValFont, Brushes.Black, new RectangleF(new PointF((float)cols[0], (float)y), runningTimeTextSize));
+                            TimeSpan timeSpan = TimeSpan.FromSeconds(Convert.ToDouble(selectedCurve.OperatingHours));
+                            g.DrawString(PrintTime(timeSpan), curveValFont, Brushes.Black, new PointF((float)cols[1], (float)y));
+                            SizeF desPressTextSize = g.MeasureString(lblPerssure.Text, curveValFont, cols[3]-cols[2]+30);
+                            g.DrawString(lblPerssure.Text, curveValFont, Brushes.Black, new RectangleF(new PointF((float)(cols[2]-30), y), desPressTextSize));
+                            g.DrawString(selectedCurve.DesiredPressure.ToString(), curveValFont, Brushes.Black, new PointF((float)cols[3], (float)y));
+                            y += (int)(runningTimeTextSize.Height > desPressTextSize.Height ? runningTimeTextSize.Height : desPressTextSize.Height) + 5;
+                            SizeF battVoltTitleSize = g.MeasureString(lblBatteryVolt.Text, curveValFont, cols[1] - cols[0]);
+                            g.DrawString(lblBatteryVolt.Text, curveValFont, Brushes.Black, new RectangleF(new PointF((float)cols[0], (float)y), battVoltTitleSize));
+                            // Battery voltage is stored in tenths of a volt, so 124 shows as 12.4.
+                            g.DrawString(((double)selectedCurve.BatteryVoltage / 10).ToString(), curveValFont, Brushes.Black, new PointF((float)cols[1], (float)y));
+                            SizeF maxPressTitleSize = g.MeasureString(lblMaxPerssure.Text, curveValFont, cols[3] - cols[2] + 30);
+                            g.DrawString(lblMaxPerssure.Text, curveValFont, Brushes.Black, new RectangleF(new PointF((float)(cols[2] - 30), (float)y), maxPressTitleSize));
+                            g.DrawString(selectedCurve.MaxPressure.ToString(), curveValFont, Brushes.Black, new PointF((float)cols[3], (float)y));
+                            y += (int)(battVoltTitleSize.Height > maxPressTitleSize.Height ? battVoltTitleSize.Height : maxPressTitleSize.Height) + 5;
+                            string statusFlag = "";
+                            // The top three bits of the 16-bit warning word pick the category and
+                            // the low 13 bits (mask 8191) carry the flags. Example: 0x4003 >> 13 =
+                            // 2 with low bits 3, so "Service" is shown. A category with no flag
+                            // bits set prints nothing.
+                            switch (selectedCurve.Warnings >> 13) {
+                                case 2: statusFlag = ((selectedCurve.Warnings & 8191) != 0) ? "Service" : ""; break;
+                                case 4: statusFlag = ((selectedCurve.Warnings & 8191) != 0) ? "Akku" : ""; break;
+                            }
+                            SizeF warningsTextSize = g.MeasureString(statusFlag, curveFont, (cols[2] - cols[0]) - 40);
+                            g.DrawString(statusFlag, curveFont, Brushes.Orange, new RectangleF(new PointF((float)cols[0], (float)y), warningsTextSize));
+                            statusFlag = "";
+                            // Errors use the same 3/13-bit split: category 1 decodes the low bits
+                            // as AkkuErrors, 2 as HardwareErrors, 4 as SystemErrors. Any other
+                            // category leaves the error text empty.
+                            switch (selectedCurve.Errors >> 13) {
+                                case 1: statusFlag = GetErrors(0, (AkkuErrors)(selectedCurve.Errors & 8191), 0); break;
+                                case 2: statusFlag = GetErrors(0, 0, (HardwareErrors)(selectedCurve.Errors & 8191)); break;
+                                case 4: statusFlag = GetErrors((SystemErrors)(selectedCurve.Errors & 8191), 0, 0); break;
+                            }
+                            SizeF errorsTextSize = g.MeasureString(statusFlag, curveFont, cols[4] - ((cols[4] - cols[3]) / 2) - 5 - (cols[2] - 30));
+                            g.DrawString(statusFlag, curveFont, Brushes.Red, new RectangleF(new PointF((float)cols[2] - 30, y), errorsTextSize));
+                            currentRepCurve++;
+                            y += (int)(warningsTextSize.Height > errorsTextSize.Height ? warningsTextSize.Height : errorsTextSize.Height) + 5;
+                            // A separator is drawn only when another curve follows on this page.
+                            if (currentRepCurve < repCurves.Count && y + h + 10 < ((borders.Y + borders.Height) - 20)) {
+                                g.DrawLine(Pens.Black, new PointF((float)borders.X, (float)y), new PointF((float)(borders.X + borders.Width), (float)y));
+                                y += 10;
+                            }
+                        }
+                        Font pageFont = new Font("Arial", 9, System.Drawing.FontStyle.Bold);
+                        SizeF pageSize = g.MeasureString((pageIndex).ToString(), pageFont);
+                        g.DrawLine(Pens.Black, new PointF((float)borders.X, (float)(borders.Y + borders.Height) - pageSize.Height), new PointF((float)(borders.X + borders.Width), (float)(borders.Y + borders.Height) - pageSize.Height));
+                        g.DrawString((pageIndex + 1).ToString(), pageFont, Brushes.Black, new PointF((float)(borders.X + borders.Width) - pageSize.Width, (float)(borders.Y + borders.Height) - pageSize.Height));
+                        // Page files get a number suffix only when the report spans pages: a
+                        // single page keeps the chosen name, otherwise "report.png" becomes
+                        // "report1.png", "report2.png". The test uses the state after drawing, so
+                        // page one of a multi-page run is numbered because curves remain, and the
+                        // last page because pageIndex is above zero.
+                        myImage.Save(sfd.FileName.Replace(".png", (currentRepCurve<repCurves.Count || pageIndex>0)?"" + (pageIndex+1).ToString()+".png":".png"), System.Drawing.Imaging.ImageFormat.Png);
+                        if (currentRepCurve < repCurves.Count) {
+                            next = true;
+                            pageIndex++;
+                        } else {
+                            // Report state is reset so the next export starts at the first curve.
+                            next = false;
+                            pageIndex = 0;
+                            currentRepCurve = 0;
+                        }
+                    }
+                    repCurves.Clear();
+                    repCurveIds.Clear();
+                }
+            }
+            printDialog = null;
+            timerPolling.Enabled = true;
+        }
+
+        private void printSingleToolStripMenuItem_Click(object sender, EventArgs e) {
+            SaveFileDialog sfd = new SaveFileDialog();
+            sfd.Filter = "PNG Images (*.png)|*.png";
+            if (sfd.ShowDialog() == DialogResult.OK) {
+                Bitmap myImage = new Bitmap(874, 1240);
+                Rectangle borders = new Rectangle(new Point(20, 20), new Size(myImage.Width - 40, myImage.Height - 40));
+                Graphics g = Graphics.FromImage(myImage);
+                g.Clear(Color.White);
+                Font titleFont = new Font("Arial", 14,System.Drawing.FontStyle.Bold);
+                SizeF titleSize = g.MeasureString(ProtocolName, titleFont);
+                g.DrawString(ProtocolName, new Font("Arial", 14), Brushes.Black, new PointF((float)borders.X, (float)borders.Y));
+                g.DrawLine(Pens.Black, (float)borders.X, (float)borders.Y + titleSize.Height, (float)(borders.X + borders.Width), (float)(borders.Y) + titleSize.Height);
+                int y = borders.Y + (int)titleSize.Height + 20;
+                int center = borders.X + (borders.Width / 2) + 10;
+                Font curveFont = new Font("Arial", 12, System.Drawing.FontStyle.Bold);
+                int heightText = (int)g.MeasureString("Date:", curveFont).Height;
+                g.DrawString(lblDate2.Text + " " + txtCurveDate.Text, curveFont, Brushes.Black, new PointF((float)center, (float)y));
+                g.DrawString(lblSerialNumber2.Text +" "+ txtSerial.Text, curveFont, Brushes.Black, new PointF((float)borders.X, (float)y));
+                y += heightText + 20;
+                // Copies the chart as shown on screen at a third of the page height, not
+                // regenerated from data.
+                Bitmap image = zedGraphControl1.GraphPane.GetImage(borders.Width - 30, borders.Height / 3, g.DpiX);
+                g.DrawImage(image, borders.X + 1, y);
+                y += image.Height + 20;
+                image.Dispose();
+                g.DrawString(ProtocolStatusInformation, curveFont, Brushes.Black, new PointF((float)borders.X, (float)y));
+                Font curveValFont = new Font("Arial", 12);
+                y += heightText + 20;
+                g.DrawString(lblCounter.Text +" "+ Convert.ToString(lstPressungen.SelectedItem), curveValFont, Brushes.Black, new PointF((float)borders.X, (float)y));
+                y += heightText + 20;
+                g.DrawString(lblPerssure.Text+" "+txtCurvePressure.Text, curveValFont, Brushes.Black, new PointF((float)center, (float)y));
+                g.DrawString(lbltotalRunningTime.Text + " " + txtCurveRunningTime.Text, curveValFont, Brushes.Black, new PointF((float)borders.X, (float)y));
+                y += heightText + 20;
+                g.DrawString(lblMaxPerssure.Text + " " + txtCurveMaxPressure.Text, curveValFont, Brushes.Black, new PointF((float)center, (float)y));
+                g.DrawString(lblBatteryVoltage2.Text + " " + txtCurveBatVoltage.Text, curveValFont, Brushes.Black, new PointF((float)borders.X, (float)y));
+                y += heightText + 20;
+                g.DrawString("", curveValFont, Brushes.Black, new PointF((float)center, (float)y));
+                g.DrawString(lblChipTemperature2.Text + " " + txtCurveChipTemp.Text, curveValFont, Brushes.Black, new PointF((float)borders.X, (float)y));
+                y += heightText + 20;
+                g.DrawString(txtCurveError.Text, curveValFont, Brushes.Black, new PointF((float)center, (float)y));
+                g.DrawString(lblError2.Text + " ", curveValFont, Brushes.Black, new PointF((float)borders.X, (float)y));
+                y += heightText + 20;
+                g.DrawString(txtCurveWarning.Text, curveValFont, Brushes.Black, new PointF((float)center, (float)y));
+                g.DrawString(lblWarning2.Text + " ", curveValFont, Brushes.Black, new PointF((float)borders.X, (float)y));
+                y += heightText + 20;
+                g.DrawString(txtComment.Text, curveValFont, Brushes.Black, new RectangleF(new PointF((float)center, (float)y), new SizeF((float)(center - borders.X - 20), (float)(8 * heightText))));
+                g.DrawString(lblComment.Text + " ", curveValFont, Brushes.Black, new PointF((float)borders.X, (float)y));
+                myImage.Save(sfd.FileName, System.Drawing.Imaging.ImageFormat.Png);
+            }
+        }
+
+        private void pictureBox1_MouseDown(object sender, MouseEventArgs e) {
+            if(e.Button == MouseButtons.Right) {
+                OpenFileDialog openFile = new OpenFileDialog();
+                if (openFile.ShowDialog() == DialogResult.OK) {
+                    pictureBox1.Image = Image.FromFile(openFile.FileName);
+                    // The old logo is deleted before saving, so the chosen image replaces it under
+                    // CommonAppDataPath.
+                    if (File.Exists(Path.Combine(Application.CommonAppDataPath, "logo.png"))) {
+                        File.Delete(Path.Combine(Application.CommonAppDataPath, "logo.png"));
+                    }
+                    pictureBox1.Image.Save(Path.Combine(Application.CommonAppDataPath, "logo.png"), System.Drawing.Imaging.ImageFormat.Png);
+                }
+            }
+        }
+
+        private void button3_Click(object sender, EventArgs e) {
+            try {
+                // Sends the desired pressure straight to the device, skipping the write queue; any
+                // failure is silently ignored.
+                comm.SendFrame(CommandSet.DesiredPressure, true, Convert.ToUInt16(numDesiredPressure.Value));
+            } catch {
+
+            }
+        }
+
+        private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
+
+        }
+
+        private void linkLabel2_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
+
+        }
+
+        private void linkLabel1_MouseDown(object sender, MouseEventArgs e) {
+            if(e.Button == MouseButtons.Left) {
+                Process myProcess = new Process();
+                // Nothing happens if the manual is missing next to the executable. UseShellExecute
+                // opens it in the default PDF viewer.
+                if(File.Exists(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath),"manual1.pdf"))) {
+                    myProcess.StartInfo.FileName = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "manual1.pdf");
+                } else {
+                    return;
+                }
+                myProcess.StartInfo.UseShellExecute = true;
+                myProcess.Start();
+            }
+        }
+
+        private void linkLabel2_MouseDown(object sender, MouseEventArgs e) {
+            if (e.Button == MouseButtons.Left) {
+                Process myProcess = new Process();
+                if (File.Exists(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "manual2.pdf"))) {
+                    myProcess.StartInfo.FileName = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "manual2.pdf");
+                } else {
+                    return;
+                }
+                myProcess.StartInfo.UseShellExecute = true;
+                myProcess.Start();
+            }
+        }
+    }
+}
