@@ -151,8 +151,9 @@ namespace CompactPumpe
 
 
 
-			// Bands are excluded from auto-scaling so only the curve decides the axis range.
-			myCurve.IsScaleable = redhigh.IsScaleable = redlow.IsScaleable = redlower.IsScaleable = whitey.IsScaleable = false;
+			// The x axis ends at the curve's last point, so the bands running to twice its length
+			// do not widen it.
+			zedGraphControl1.GraphPane.XAxis.Scale.Max = dx + 0.001;
 			myCurve.Line.Fill = new Fill(new SolidBrush(Color.FromArgb(0xff, Color.Red)));
 			redhigh.Line.Fill = new Fill(new SolidBrush(Color.FromArgb(0xff, Color.Red)));
 			redlow.Line.Fill = new Fill(new SolidBrush(Color.FromArgb(0xff, Color.Green)));

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using System.IO;
 using System.Xml;
 using UsbLibrary;
-using UsbLibrary.Communication;
 using System.Runtime.InteropServices;
 using ZedGraph;
 using System.Resources;
@@ -81,9 +80,9 @@ namespace CompactPumpe {
             tempYellow = a.GraphPane.AddCurve("yellow", pYellow, Color.Black, SymbolType.None);
             tempPower = a.GraphPane.AddCurve("redmin", pPower, Color.Black, SymbolType.None);
             tempWhite = a.GraphPane.AddCurve("white", pWhite, Color.Black, SymbolType.None);
-            // Excluded from scaling so AxisChange fits the axes to the measured curve, not the
-            // doubled band width.
-            tempRed.IsScaleable = tempPower.IsScaleable = tempGreen.IsScaleable = tempYellow.IsScaleable = tempWhite.IsScaleable = false;
+            // The x scale ends at the curve's last point so AxisChange fits the x axis to the
+            // measured curve, not the doubled band width.
+            a.GraphPane.XAxis.Scale.Max = xDiff + 1;
             tempRed.Line.Fill = new Fill(new SolidBrush(Color.FromArgb(255, Color.Red)));
             tempPower.Line.Fill = new Fill(new SolidBrush(Color.FromArgb(255, Color.Red)));
             tempGreen.Line.Fill = new Fill(new SolidBrush(Color.FromArgb(255, Color.Green)));
@@ -107,6 +106,12 @@ namespace CompactPumpe {
 
         [UnmanagedFunctionPointer(CallingConvention.StdCall)]
         public delegate void ProgressCallback(int value);
+
+        [DllImport("DfuProgrammer")]
+        private static extern int TransmitProgramm(ProgressCallback callback, string file);
+
+        [DllImport("DfuProgrammer")]
+        private static extern int GetDeviceCount();
 
         private delegate void Update(int perc, bool NewStatus, bool success);
 

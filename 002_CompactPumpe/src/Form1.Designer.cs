@@ -2,6 +2,24 @@ namespace CompactPumpe
 {
     public partial class Form1 : System.Windows.Forms.Form
     {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         #region Windows Form Designer generated code
         /// <summary>
         /// Required method for Designer support - do not modify
@@ -2298,5 +2316,202 @@ namespace CompactPumpe
         }
 
         #endregion
+
+        private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem exportImageToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem reportToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem singleToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator toolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem closeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem selectLLanguageToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem englishToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem francaisToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem italianoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem deutschToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem svenskaToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem españolToolStripMenuItem;
+        private System.Windows.Forms.StatusStrip statusStrip1;
+        private System.Windows.Forms.ToolStripProgressBar progressBar;
+        private System.Windows.Forms.ToolStripStatusLabel lblStatus;
+        private System.Windows.Forms.ToolStripStatusLabel txtIndicator;
+        private System.Windows.Forms.TabControl tabControl1;
+        private System.Windows.Forms.TabPage tabMachineState;
+        private System.Windows.Forms.GroupBox pnlOperatingGraphs;
+        private System.Windows.Forms.ListBox lstPressungen;
+        private System.Windows.Forms.Label lblCounter2;
+        private System.Windows.Forms.MonthCalendar monthCalendar1;
+        private System.Windows.Forms.Button lblReport;
+        private System.Windows.Forms.GroupBox pnlPressure;
+        private System.Windows.Forms.TextBox txtCurveMaxPressure;
+        private System.Windows.Forms.Label lblMaxPerssure;
+        private System.Windows.Forms.TextBox txtCurvePressure;
+        private System.Windows.Forms.Label lblPerssure;
+        private System.Windows.Forms.TextBox txtCurveWarning;
+        private System.Windows.Forms.Label lblWarning2;
+        private System.Windows.Forms.TextBox txtCurveError;
+        private System.Windows.Forms.Label lblError2;
+        private System.Windows.Forms.TextBox txtCurveBatVoltage;
+        private System.Windows.Forms.Label lblBatteryVoltage2;
+        private System.Windows.Forms.TextBox txtCurveChipTemp;
+        private System.Windows.Forms.Label lblChipTemperature2;
+        private System.Windows.Forms.TextBox txtCurveRunningTime;
+        private System.Windows.Forms.Label lbltotalRunningTime;
+        private System.Windows.Forms.TextBox txtCurveDate;
+        private System.Windows.Forms.Label lblDate2;
+        private System.Windows.Forms.TextBox txtCurveSerialNumber;
+        private System.Windows.Forms.Label lblSerialNumber2;
+        private System.Windows.Forms.TextBox txtCurveCounter;
+        private System.Windows.Forms.Label lblCounter;
+        private System.Windows.Forms.GroupBox pnlPowerGraph;
+        private System.Windows.Forms.Panel panel1;
+        private ZedGraph.ZedGraphControl zedGraphControl1;
+        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.TextBox txtComment;
+        private System.Windows.Forms.Button lblPrintSingle;
+        private System.Windows.Forms.Label lblComment;
+        private System.Windows.Forms.TabPage tabParameter;
+        private System.Windows.Forms.GroupBox pnlControl;
+        private System.Windows.Forms.Button btnReadValFile;
+        private System.Windows.Forms.Button btnSaveValFile;
+        private System.Windows.Forms.Button btnSaveVal;
+        private System.Windows.Forms.Button btnReadVal;
+        private System.Windows.Forms.GroupBox pnlSingleParam;
+        private System.Windows.Forms.NumericUpDown numDeriveLow;
+        private System.Windows.Forms.Label lblPressureDerivL;
+        private System.Windows.Forms.NumericUpDown numDeriveHigh;
+        private System.Windows.Forms.Label lblPressureDerivH;
+        private System.Windows.Forms.CheckBox checkBox1;
+        private System.Windows.Forms.NumericUpDown numServoOverrunTime;
+        private System.Windows.Forms.Label lblServoOverrun;
+        private System.Windows.Forms.NumericUpDown numCurrent_Limit;
+        private System.Windows.Forms.Label lblMaxOpCurr;
+        private System.Windows.Forms.NumericUpDown numPressure;
+        private System.Windows.Forms.DateTimePicker dtServiceDate;
+        private System.Windows.Forms.NumericUpDown numServiceLimit;
+        private System.Windows.Forms.NumericUpDown numericUpDown16;
+        private System.Windows.Forms.Label numDS1000Bar;
+        private System.Windows.Forms.NumericUpDown numDS0Bar;
+        private System.Windows.Forms.Label label52;
+        private System.Windows.Forms.NumericUpDown numPressureLimitH;
+        private System.Windows.Forms.Label lblMaxPressure;
+        private System.Windows.Forms.NumericUpDown numPressureLimitL;
+        private System.Windows.Forms.Label lblMinPressure;
+        private System.Windows.Forms.NumericUpDown numPowerOffTime;
+        private System.Windows.Forms.Label lblStandby;
+        private System.Windows.Forms.NumericUpDown numMaxAWY;
+        private System.Windows.Forms.Label label47;
+        private System.Windows.Forms.NumericUpDown numMaxAWG;
+        private System.Windows.Forms.Label label46;
+        private System.Windows.Forms.NumericUpDown numMinAWG;
+        private System.Windows.Forms.Label label45;
+        private System.Windows.Forms.NumericUpDown numMinAWY;
+        private System.Windows.Forms.Label label44;
+        private System.Windows.Forms.NumericUpDown numMinAW;
+        private System.Windows.Forms.Label label39;
+        private System.Windows.Forms.NumericUpDown numTemperatureLimitMax;
+        private System.Windows.Forms.Label lblOpTempMax;
+        private System.Windows.Forms.NumericUpDown numTemperatureLimitMin;
+        private System.Windows.Forms.Label lblOpTempMin;
+        private System.Windows.Forms.Label lblSevice;
+        private System.Windows.Forms.Label lblServiceInterval;
+        private System.Windows.Forms.NumericUpDown numLimitVoltage;
+        private System.Windows.Forms.Label lblUBatMin;
+        private System.Windows.Forms.NumericUpDown numWarningVoltage;
+        private System.Windows.Forms.Label lblUBatWarning;
+        private System.Windows.Forms.NumericUpDown numMaxOperatingTime;
+        private System.Windows.Forms.Label lblMaxPress;
+        private System.Windows.Forms.TextBox textBox30;
+        private System.Windows.Forms.Label lblIdentifier;
+        private System.Windows.Forms.TabPage tabService;
+        private System.Windows.Forms.GroupBox pnlProducer;
+        private System.Windows.Forms.TextBox textBox29;
+        private System.Windows.Forms.Label lblBootlogoFormat;
+        private System.Windows.Forms.TextBox textBox26;
+        private System.Windows.Forms.Button button16;
+        private System.Windows.Forms.Button btnSetBootlogo;
+        private System.Windows.Forms.DateTimePicker datGuarantee;
+        private System.Windows.Forms.TextBox txtOperatingCounter2;
+        private System.Windows.Forms.Label lblPressingCycles2;
+        private System.Windows.Forms.TextBox txtOperatingTime2;
+        private System.Windows.Forms.Label lblOperatingHours;
+        private System.Windows.Forms.Label lblGuarantee2;
+        private System.Windows.Forms.Button btnDelPressingCycles;
+        private System.Windows.Forms.Button btnDelOpHours;
+        private System.Windows.Forms.Button btnSetGuarantee;
+        private System.Windows.Forms.Button btnResetGuarantee;
+        private System.Windows.Forms.GroupBox pnlService;
+        private System.Windows.Forms.TextBox txtParameterFile;
+        private System.Windows.Forms.Button button2;
+        private System.Windows.Forms.CheckBox chkDelOpHours;
+        private System.Windows.Forms.CheckBox chkDelGuarantee;
+        private System.Windows.Forms.CheckBox chkDelPressingCycles;
+        private System.Windows.Forms.CheckBox chkDelServiceCounter;
+        private System.Windows.Forms.CheckBox chkDateTime;
+        private System.Windows.Forms.Label lblSelect;
+        private System.Windows.Forms.Button btnTransferParam;
+        private System.Windows.Forms.TextBox txtSerial2;
+        private System.Windows.Forms.Label lblSerialNumber;
+        private System.Windows.Forms.TextBox txtOperatingCounter3;
+        private System.Windows.Forms.Label lblCounter3;
+        private System.Windows.Forms.Button btnSetSerial;
+        private System.Windows.Forms.Button btnServiceCounter;
+        private System.Windows.Forms.TextBox txtSystemDate2;
+        private System.Windows.Forms.Label pnlTime;
+        private System.Windows.Forms.Button btnDateTime;
+        private System.Windows.Forms.TextBox txtFirmware;
+        private System.Windows.Forms.Label lblFirmware2;
+        private System.Windows.Forms.Button btnFWUpdate;
+        private System.Windows.Forms.TabPage tabMaintenanceDiary;
+        private System.Windows.Forms.Button btnWriteMain;
+        private System.Windows.Forms.TextBox textBox32;
+        private System.Windows.Forms.TabPage tabErrorProtocol;
+        private System.Windows.Forms.GroupBox pnlFirmware;
+        private System.Windows.Forms.TextBox txtFirmware2;
+        private System.Windows.Forms.Label lblFirmware;
+        private System.Windows.Forms.Button btnFirmware;
+        private System.Windows.Forms.TabPage tabInformation;
+        private System.Windows.Forms.GroupBox pnlManual;
+        private System.Windows.Forms.LinkLabel linkLabel2;
+        private System.Windows.Forms.LinkLabel linkLabel1;
+        private System.Windows.Forms.Label lblManual;
+        private System.Windows.Forms.Label lblDesiredPressure;
+        private System.Windows.Forms.GroupBox pnlToolInfo;
+        private System.Windows.Forms.NumericUpDown numDesiredPressure;
+        private System.Windows.Forms.Button button3;
+        private System.Windows.Forms.TextBox txtFWVersion;
+        private System.Windows.Forms.Label lblFWVersion;
+        private System.Windows.Forms.Button btnAdjustDate;
+        private System.Windows.Forms.TextBox txtBatteryVolt;
+        private System.Windows.Forms.Label lblBatteryVolt;
+        private System.Windows.Forms.TextBox txtBoardTemp;
+        private System.Windows.Forms.Label lblChipTemperature;
+        private System.Windows.Forms.TextBox txtErrorReport;
+        private System.Windows.Forms.Label lblErrorReport;
+        private System.Windows.Forms.TextBox txtOperatingTime;
+        private System.Windows.Forms.Label lblRunningTime;
+        private System.Windows.Forms.TextBox txtOperatingCounter;
+        private System.Windows.Forms.Label lblPressingCycles;
+        private System.Windows.Forms.TextBox txtSystemDate;
+        private System.Windows.Forms.Label lblDate;
+        private System.Windows.Forms.TextBox txtService;
+        private System.Windows.Forms.Label lblService;
+        private System.Windows.Forms.TextBox txtGuarantee;
+        private System.Windows.Forms.Label lblGuarantee;
+        private System.Windows.Forms.TextBox txtSerial;
+        private System.Windows.Forms.Label lblSerial;
+        private System.Windows.Forms.OpenFileDialog dfuDialog;
+        private System.Windows.Forms.SaveFileDialog xmlSafeDialog;
+        private System.Windows.Forms.OpenFileDialog xmlOpenDialog;
+        private System.Windows.Forms.Timer timerPolling;
+        private System.Windows.Forms.PictureBox pictureBox1;
+        private System.Windows.Forms.SaveFileDialog diarySafeDialog;
+        private System.Windows.Forms.GroupBox pnlLanguage;
+        private System.Windows.Forms.PictureBox pictureBox7;
+        private System.Windows.Forms.PictureBox pictureBox6;
+        private System.Windows.Forms.PictureBox pictureBox5;
+        private System.Windows.Forms.PictureBox pictureBox4;
+        private System.Windows.Forms.PictureBox pictureBox3;
+        private System.Windows.Forms.PictureBox pictureBox2;
     }
 }

@@ -60,6 +60,32 @@ namespace CompactPumpe
         private List<DataCurve> repCurves = new List<DataCurve>();
         private string firmwareVendor = "";
         private string firmwareVersion = "";
+        private UsbLibrary.UsbHidPort usbHid;
+        private Communication comm;
+        private System.Timers.Timer startup;
+        private Form2 printDialog;
+        private PrintDialog dia;
+        private PrintPreviewDialog pdia;
+        private int pagenumber;
+        private int pages;
+        private int currentRepCurve;
+        private int currentRecvRepCurve;
+        private int packetPressungCounter;
+        private int setone;
+        private int initialQueueCount;
+        private int pollingInterval;
+        private int pollingInterval2;
+        private bool repCurvesFinished;
+        private bool getNewestCurve;
+        private bool lowerFirmware;
+        private bool serviceWarn;
+        private bool akkuWarn;
+        private bool deviceOnline;
+        private decimal cusMin;
+        private decimal cusMax;
+        private SystemErrors systemErr;
+        private AkkuErrors akkuErr;
+        private HardwareErrors hardwErr;
 
         /// <summary>
         /// Parameter and service tabs start hidden. The one-shot startup timer fires once, 1 s

@@ -1,0 +1,16 @@
+using System;
+
+namespace UsbLibrary
+{
+    public delegate void DataRecievedEventHandler(object sender, DataRecievedEventArgs args);
+
+    public class DataRecievedEventArgs : EventArgs
+    {
+        public byte[] data;
+
+        public DataRecievedEventArgs(byte[] data)
+        {
+            this.data = data;
+        }
+    }
+}

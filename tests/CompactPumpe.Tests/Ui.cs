@@ -1,0 +1,63 @@
+using System;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace CompactPumpe.Tests
+{
+    /// <summary>
+    /// One UI thread with a message loop for all tests; forms are made and read on it.
+    /// </summary>
+    static class Ui
+    {
+        private static Control invoker;
+
+        public static T Run<T>(Func<T> work)
+        {
+            lock (typeof(Ui))
+            {
+                if (invoker == null)
+                {
+                    ManualResetEvent ready = new ManualResetEvent(false);
+                    Thread thread = new Thread(() =>
+                    {
+                        invoker = new Control();
+                        invoker.CreateControl();
+                        ready.Set();
+                        Application.Run();
+                    });
+                    thread.IsBackground = true;
+                    thread.SetApartmentState(ApartmentState.STA);
+                    thread.Start();
+                    ready.WaitOne();
+                }
+            }
+            return (T)invoker.Invoke(work);
+        }
+
+        public static void Run(Action work)
+        {
+            Run<object>(() => { work(); return null; });
+        }
+
+        /// <summary>
+        /// Waits, with the message loop running, until the condition read on the UI thread holds.
+        /// </summary>
+        public static void WaitFor(Func<bool> condition, int seconds = 20)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!Run(condition))
+            {
+                Assert.True(DateTime.Now < end, "timed out");
+                Thread.Sleep(50);
+            }
+        }
+
+        public static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+    }
+}
