@@ -23,7 +23,7 @@ namespace CompactPumpe
 			// always shown as zero. An out-of-range byte makes the DateTime constructor throw.
 			txtCurveDate.Text = String.Format("{0:G}", new DateTime(2000 + msg.Date[0], msg.Date[1], msg.Date[2], msg.Time[0], msg.Time[1], 0));
 			txtCurveBatVoltage.Text = (msg.BatteryVoltage / 10d).ToString();
-			txtCurveChipTemp.Text = msg.BoardTemperature.ToString();
+			txtCurveChipTemp.Text = ((int)msg.BoardTemperature).ToString();
 			TimeSpan oper = TimeSpan.FromSeconds(msg.OperatingHours);
 			txtCurveRunningTime.Text = PrintTime(oper);
 			txtCurvePressure.Text = msg.DesiredPressure.ToString();
@@ -174,6 +174,9 @@ namespace CompactPumpe
 			zedGraphControl1.GraphPane.Title.IsVisible = false;
 			zedGraphControl1.GraphPane.Legend.IsVisible = false;
 
+			// ZedGraph draws the first curve on top; reversed, the bands stack as added above and
+			// the curve lies over them.
+			zedGraphControl1.GraphPane.CurveList.Reverse();
 			zedGraphControl1.AxisChange();
 			SetSize();
 			zedGraphControl1.Invalidate();
@@ -181,8 +184,8 @@ namespace CompactPumpe
 		}
 		private string PrintTime(TimeSpan t)
 		{
-			// Hours beyond a day are dropped by TimeSpan.Hours, so operating times over 24 h wrap.
-			return (t.Hours>=10?"":"0")+t.Hours+":"+(t.Minutes>=10?"":"0")+t.Minutes+":"+(t.Seconds>=10?"":"0")+t.Seconds;
+			// Whole hours, so operating times over 24 h do not wrap.
+			return ((int)t.TotalHours>=10?"":"0")+(int)t.TotalHours+":"+(t.Minutes>=10?"":"0")+t.Minutes+":"+(t.Seconds>=10?"":"0")+t.Seconds;
 		}
 
 		private void SetSize()
@@ -321,8 +324,7 @@ namespace CompactPumpe
 			WriteQueue.Add(new WriteValue(CommandSet.ServoOverrunTime, Convert.ToUInt16(numServoOverrunTime.Value), true));
 			WriteQueue.Add(new WriteValue(CommandSet.PressureDeviationH, Convert.ToUInt16(numDeriveHigh.Value), true));
 			WriteQueue.Add(new WriteValue(CommandSet.PressureDeviationL, Convert.ToUInt16(numDeriveLow.Value), true));
-			// Counts the request queue, not the write queue.
-			initialQueueCount = RequestQueue.Count;
+			initialQueueCount = WriteQueue.Count;
 			StartWriteQueue();
 		}
 
@@ -751,12 +753,12 @@ namespace CompactPumpe
 
 		 private void monthCalendar1_DateChanged(object sender, DateRangeEventArgs e)
 		 {
-			 // Operating counters are requested per month, so only a month change sends a new
+			 // The pressing days are requested per month, so only a month change sends a new
 			 // request.
 			 if (currentMonth != monthCalendar1.SelectionStart.Month)
 			 {
 				 currentMonth = monthCalendar1.SelectionStart.Month;
-				 comm.SendFrame(CommandSet.OperatingCounter, false, new byte[] { Convert.ToByte(monthCalendar1.SelectionStart.Year-2000), Convert.ToByte(monthCalendar1.SelectionStart.Month) });
+				 comm.SendFrame(CommandSet.OperatingCurveMonth, false, new byte[] { Convert.ToByte(monthCalendar1.SelectionStart.Year-2000), Convert.ToByte(monthCalendar1.SelectionStart.Month) });
 			 }
 			 if (selected != monthCalendar1.SelectionStart)
 			 {

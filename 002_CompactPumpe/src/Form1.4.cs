@@ -93,6 +93,9 @@ namespace CompactPumpe {
             tempLine.Line.Width = 2.0F;
             a.GraphPane.Title.IsVisible = false;
             a.GraphPane.Legend.IsVisible = false;
+            // ZedGraph draws the first curve on top; reversed, the bands stack as added above and
+            // the curve lies over them.
+            a.GraphPane.CurveList.Reverse();
             a.AxisChange();
             a.Location = new System.Drawing.Point(10, 19);
             a.Size = new System.Drawing.Size(680, 187);

@@ -575,10 +575,10 @@ namespace CompactPumpe
                         break;
                     case CommandSet.ServiceStartDay:
                         // The service date is built one field at a time on top of ServiceDate. Day
-                        // values from 1 to 30 are accepted. A day that does not exist in the
+                        // values from 1 to 31 are accepted. A day that does not exist in the
                         // current month makes the constructor throw, and the catch then turns the
                         // service date off.
-                        if (Convert.ToInt32(packet.data) > 0 && Convert.ToInt32(packet.data) < 31)
+                        if (Convert.ToInt32(packet.data) > 0 && Convert.ToInt32(packet.data) <= 31)
                         {
                             try
                             {

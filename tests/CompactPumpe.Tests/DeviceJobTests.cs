@@ -1,0 +1,170 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace CompactPumpe.Tests
+{
+    /// <summary>
+    /// The device jobs, with Form1 and the USB HID stand-in talking to the pump stand-in.
+    /// </summary>
+    public class DeviceJobTests
+    {
+        internal static readonly string[] Device =
+        {
+            "SerialNumber=4711", "FirmwareVendor=PUMPFW", "FirmwareVersion=V1.21o", "OperatingHours=360125",
+            "ServiceLimit=850", "HardwareError=16", "BatteryVoltage=252", "BoardTemperature=31", "DesiredPressure=500",
+            "DesiredPressureLimitL=300", "DesiredPressureLimitH=600", "PressureDeviationL=10", "PressureDeviationH=5",
+            "ServiceStartDay=1", "ServiceStartMonth=3", "ServiceStartYear=2026",
+            "Curve=2026-11-20 09:12 351200 500 498 29 254 0 0 40 10 50 120 200 240 249",
+            "Curve=2026-11-20 14:40 351260 500 502 30 251 0 0 40 10 50 120 200 240 251",
+            "Curve=2026-12-03 08:31 358800 480 500 33 247 0 0 40 10 50 120 200 240 250",
+            "Curve=2026-12-10 16:20 360125 500 501 31 252 0 0 40 10 50 120 200 240 250"
+        };
+
+        [Fact]
+        public void ArrivalReadsOutTheToolInformation()
+        {
+            using (PumpRun run = new PumpRun(Device))
+            {
+                Ui.WaitFor(() => run.Get<ListBox>("lstPressungen").Items.Count > 0);
+                Assert.Contains(run.Get<TabPage>("tabMachineState"), Ui.Run(() => run.Get<TabControl>("tabControl1").TabPages.Cast<TabPage>().ToList()));
+                Assert.Equal("4711", run.Text("txtSerial"));
+                Assert.Equal("4", run.Text("txtOperatingCounter"));
+                Assert.Equal("850", run.Text("txtService"));
+                Assert.Equal("100:02:05", run.Text("txtOperatingTime"));
+                Assert.Equal("Overheat", run.Text("txtErrorReport"));
+                Assert.Equal((25.2f).ToString(), run.Text("txtBatteryVolt"));
+                Assert.Equal("31", run.Text("txtBoardTemp"));
+                Assert.StartsWith(DateTime.Today.ToShortDateString(), run.Text("txtSystemDate"));
+                Assert.Equal("PUMPFWV1.21o", run.Text("txtFWVersion"));
+                Assert.Equal(new DateTime(2026, 3, 1).ToShortDateString(), run.Text("txtGuarantee"));
+                NumericUpDown desired = run.Get<NumericUpDown>("numDesiredPressure");
+                Assert.True(Ui.Run(() => desired.Visible && desired.Minimum == 300 && desired.Maximum == 600 && desired.Value == 500));
+            }
+        }
+
+        [Fact]
+        public void NewestPressingIsShownOnItsDay()
+        {
+            using (PumpRun run = new PumpRun(Device))
+            {
+                ListBox list = run.Get<ListBox>("lstPressungen");
+                Ui.WaitFor(() => list.Items.Count > 0);
+                MonthCalendar calendar = run.Get<MonthCalendar>("monthCalendar1");
+                Assert.Equal(new DateTime(2026, 12, 10), Ui.Run(() => calendar.SelectionStart));
+                Assert.Equal(new[] { new DateTime(2026, 12, 3), new DateTime(2026, 12, 10) }, Ui.Run(() => calendar.BoldedDates));
+                Assert.Equal(new object[] { 4L }, Ui.Run(() => list.Items.Cast<object>().ToArray()));
+                Assert.Equal(0, Ui.Run(() => list.SelectedIndex));
+                Assert.Equal(new DateTime(2026, 12, 10, 16, 20, 0).ToString("G"), run.Text("txtCurveDate"));
+                Assert.Equal("501", run.Text("txtCurveMaxPressure"));
+                ZedGraph.CurveItem curve = Ui.Run(() => run.Get<ZedGraph.ZedGraphControl>("zedGraphControl1").GraphPane.CurveList["Curve"]);
+                // Origin, the samples up to the peak doubled, the maximum pressure, the drop.
+                Assert.Equal(new double[] { 0, 20, 100, 240, 400, 480, 500, 501, 0 }, Enumerable.Range(0, curve.Points.Count).Select(i => curve.Points[i].Y));
+            }
+        }
+
+        [Fact]
+        public void PickingAPressingShowsIt()
+        {
+            using (PumpRun run = new PumpRun(Device))
+            {
+                Ui.WaitFor(() => run.Get<ListBox>("lstPressungen").Items.Count > 0);
+                Ui.Run(() => run.Get<MonthCalendar>("monthCalendar1").SelectionStart = new DateTime(2026, 11, 20));
+                ListBox list = run.Get<ListBox>("lstPressungen");
+                Ui.WaitFor(() => list.Items.Count == 2);
+                Ui.Run(() => list.SelectedIndex = 1);
+                Ui.WaitFor(() => run.Text("txtCurveCounter") == "2");
+                Assert.Equal(new DateTime(2026, 11, 20, 14, 40, 0).ToString("G"), run.Text("txtCurveDate"));
+                Assert.Equal("97:34:20", run.Text("txtCurveRunningTime"));
+                Assert.Equal("30", run.Text("txtCurveChipTemp"));
+            }
+        }
+
+        [Fact]
+        public void PickingADateInAnotherMonthListsItsPressingsAndBoldsItsDays()
+        {
+            using (PumpRun run = new PumpRun(Device))
+            {
+                ListBox list = run.Get<ListBox>("lstPressungen");
+                Ui.WaitFor(() => list.Items.Count > 0);
+                MonthCalendar calendar = run.Get<MonthCalendar>("monthCalendar1");
+                Ui.Run(() => calendar.SelectionStart = new DateTime(2026, 11, 20));
+                Ui.WaitFor(() => list.Items.Count == 2);
+                Ui.WaitFor(() => calendar.BoldedDates.Contains(new DateTime(2026, 11, 20)));
+                Ui.Run(() => calendar.SelectionStart = new DateTime(2026, 12, 3));
+                Ui.WaitFor(() => list.Items.Count == 1 && list.Items[0].Equals(3L));
+            }
+        }
+
+        [Fact]
+        public void PollingRefreshesTheBattery()
+        {
+            using (PumpRun run = new PumpRun(Device))
+            {
+                TextBox battery = run.Get<TextBox>("txtBatteryVolt");
+                Ui.WaitFor(() => battery.Text != "");
+                Ui.Run(() => battery.Text = "");
+                Ui.WaitFor(() => battery.Text == (25.2f).ToString(), 5);
+            }
+        }
+
+        [Fact]
+        public void CompletedPressingIsAddedToToday()
+        {
+            using (PumpRun run = new PumpRun(Device))
+            {
+                ListBox list = run.Get<ListBox>("lstPressungen");
+                Ui.WaitFor(() => list.Items.Count > 0);
+                Ui.Run(() => run.Get<MonthCalendar>("monthCalendar1").SelectionStart = DateTime.Today);
+                Ui.WaitFor(() => list.Items.Count == 0);
+                run.Type("press");
+                Ui.WaitFor(() => list.Items.Count == 1);
+                Assert.Equal(5u, Ui.Run(() => list.SelectedItem));
+                Assert.Equal("5", run.Text("txtOperatingCounter"));
+                Assert.Equal("849", run.Text("txtService"));
+                Ui.WaitFor(() => run.Get<TextBox>("txtCurveCounter").Text == "5");
+                Assert.StartsWith(DateTime.Today.ToShortDateString(), run.Text("txtCurveDate"));
+            }
+        }
+
+        [Fact]
+        public void AdjustDateSetsThePumpClockToNow()
+        {
+            using (PumpRun run = new PumpRun(Device.Concat(new[] { "Date=2020-01-02", "Time=08:00:00" }).ToArray()))
+            {
+                Assert.StartsWith(new DateTime(2020, 1, 2).ToShortDateString(), run.Text("txtSystemDate"));
+                Ui.Run(() => run.Get<Button>("btnAdjustDate").PerformClick());
+                run.WaitForPump("Date=" + DateTime.Today.ToString("yyyy-MM-dd"));
+                run.WaitForPump("Time=" + DateTime.Now.ToString("HH:"));
+                Ui.WaitFor(() => run.Get<TextBox>("txtSystemDate").Text.StartsWith(DateTime.Today.ToShortDateString()));
+            }
+        }
+
+        [Fact]
+        public void DesiredPressureIsSentWithOk()
+        {
+            using (PumpRun run = new PumpRun(Device))
+            {
+                NumericUpDown desired = run.Get<NumericUpDown>("numDesiredPressure");
+                Ui.WaitFor(() => desired.Visible);
+                Ui.Run(() => { desired.Value = 450; run.Get<Button>("button3").PerformClick(); });
+                run.WaitForPump("DesiredPressure=450");
+            }
+        }
+
+        [Fact]
+        public void RemovalClearsTheToolInformation()
+        {
+            using (PumpRun run = new PumpRun(Device))
+            {
+                Ui.WaitFor(() => run.Get<ListBox>("lstPressungen").Items.Count > 0);
+                run.Type("unplug");
+                Ui.WaitFor(() => run.Get<ToolStripStatusLabel>("lblStatus").Text == "Device disconnected.");
+                Assert.DoesNotContain(run.Get<TabPage>("tabMachineState"), Ui.Run(() => run.Get<TabControl>("tabControl1").TabPages.Cast<TabPage>().ToList()));
+                Assert.Equal("", run.Text("txtSerial"));
+                Assert.Equal("", run.Text("txtFWVersion"));
+            }
+        }
+    }
+}
