@@ -2148,6 +2148,7 @@ namespace CompactPumpe
             this.pictureBox1.Size = new System.Drawing.Size(500, 115);
             this.pictureBox1.TabIndex = 3;
             this.pictureBox1.TabStop = false;
+            this.pictureBox1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox1_MouseDown);
             // 
             // pnlLanguage
             // 
