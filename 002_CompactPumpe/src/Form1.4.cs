@@ -461,7 +461,12 @@ namespace CompactPumpe {
                     return;
                 }
                 myProcess.StartInfo.UseShellExecute = true;
-                myProcess.Start();
+                try {
+                    myProcess.Start();
+                } catch (System.ComponentModel.Win32Exception) {
+                    // Mono on Linux does not pass a document on to the desktop's opener; xdg-open does.
+                    Process.Start("xdg-open", "\"" + myProcess.StartInfo.FileName + "\"");
+                }
             }
         }
 
@@ -474,7 +479,12 @@ namespace CompactPumpe {
                     return;
                 }
                 myProcess.StartInfo.UseShellExecute = true;
-                myProcess.Start();
+                try {
+                    myProcess.Start();
+                } catch (System.ComponentModel.Win32Exception) {
+                    // Mono on Linux does not pass a document on to the desktop's opener; xdg-open does.
+                    Process.Start("xdg-open", "\"" + myProcess.StartInfo.FileName + "\"");
+                }
             }
         }
     }
