@@ -1,0 +1,42 @@
+using System;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using CompactPumpe.Properties;
+
+namespace CompactPumpe.Tests
+{
+    /// <summary>
+    /// Runs Form1 in a process of its own, started by LanguageTests from the test output folder:
+    /// Form1 reads lang.xml from the folder of the program started, and under the test runner that
+    /// is the SDK's folder. "flag" starts with no saved language and clicks the French flag;
+    /// "start" starts with the saved one and then clears it. Prints what the window shows.
+    /// </summary>
+    static class Program
+    {
+        [STAThread]
+        static void Main(string[] args)
+        {
+            Environment.SetEnvironmentVariable("USBHID_PORT", "1");
+            if (args[0] == "flag")
+            {
+                Settings.Default.Language = "";
+                Settings.Default.Save();
+            }
+            Form1 form = new Form1();
+            form.Show();
+            if (args[0] == "flag")
+            {
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Ui.Find<PictureBox>(form, "pictureBox4"), new object[] { EventArgs.Empty });
+            }
+            Console.WriteLine(string.Join("|", Settings.Default.Language, Ui.Find<Control>(form, "tabMaintenanceDiary").Text, Ui.Find<Control>(form, "lblSerial").Text,
+                Ui.Find<Control>(form, "pnlLanguage").Text, form.Text, Thread.CurrentThread.CurrentCulture.Name));
+            form.Dispose();
+            if (args[0] == "start")
+            {
+                Settings.Default.Language = "";
+                Settings.Default.Save();
+            }
+        }
+    }
+}
