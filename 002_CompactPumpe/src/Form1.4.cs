@@ -464,7 +464,12 @@ namespace CompactPumpe {
                     return;
                 }
                 myProcess.StartInfo.UseShellExecute = true;
-                myProcess.Start();
+                try {
+                    myProcess.Start();
+                } catch (System.ComponentModel.Win32Exception) {
+                    // Mono on Linux does not pass a document on to the desktop's opener; xdg-open does.
+                    Process.Start("xdg-open", "\"" + myProcess.StartInfo.FileName + "\"");
+                }
             }
         }
 
@@ -477,7 +482,12 @@ namespace CompactPumpe {
                     return;
                 }
                 myProcess.StartInfo.UseShellExecute = true;
-                myProcess.Start();
+                try {
+                    myProcess.Start();
+                } catch (System.ComponentModel.Win32Exception) {
+                    // Mono on Linux does not pass a document on to the desktop's opener; xdg-open does.
+                    Process.Start("xdg-open", "\"" + myProcess.StartInfo.FileName + "\"");
+                }
             }
         }
     }
