@@ -207,6 +207,7 @@ namespace CompactPumpe
 		{
 			txtIndicator.Visible = false;
 			timerPolling.Enabled = false;
+			deviceOnline = false;
 			if (printDialog != null)
 			{
 				printDialog.DialogResult = DialogResult.Cancel;
@@ -663,6 +664,8 @@ namespace CompactPumpe
 			 tsc.ImageIndex = tsb.ImageIndex;
 			 tsc.Visible = true;
 			 tt.Items.Insert(0, tsc);
+			 // A preview without that toolbar (Mono's) shows the new strip and button instead.
+			 if (tt.Parent == null) { tsc.Text = "Print"; pdia.Controls.Add(tt); }
 			 tsc.Click += new EventHandler(Print_Click);
 
 			 pdia.ShowDialog();
@@ -674,6 +677,8 @@ namespace CompactPumpe
 			 {
 				 pdia.Document.PrinterSettings.PrinterName = dia.PrinterSettings.PrinterName;
 				 pdia.Document.PrinterSettings.Copies = dia.PrinterSettings.Copies;
+				 // Mono's preview leaves its own controller on the document: printing needs the standard one.
+				 pdia.Document.PrintController = new PrintControllerWithStatusDialog(new System.Drawing.Printing.StandardPrintController());
 				 pdia.Document.Print();
 			 }
 		 }

@@ -432,7 +432,8 @@ namespace CompactPumpe
         private void lblReport_Click(object sender, EventArgs e)
         {
             // Polling is paused so its requests do not mix with the curve requests sent for the
-            // report. It is turned back on at the end on both the OK path and the cancel path.
+            // report. It is turned back on at the end on both the OK path and the cancel path, while
+            // the device is still there.
             timerPolling.Enabled = false;
 
             printDialog = new Form2();
@@ -496,7 +497,7 @@ namespace CompactPumpe
                 ToolStrip toolStrip = new ToolStrip();
                 toolStrip.Name = "wrongToolStrip";
                 // This searches the preview dialog's built-in toolstrip by control name. If it is
-                // not found, the later changes apply to a new strip that is never shown.
+                // not found, the later changes apply to a new strip, added to the dialog below.
                 foreach (Control c in pdia.Controls)
                 {
                     if (c.Name.Equals("toolStrip1"))
@@ -525,6 +526,8 @@ namespace CompactPumpe
                 newButtonPrint.ImageIndex = toolStripButton.ImageIndex;
                 newButtonPrint.Visible = true;
                 toolStrip.Items.Insert(0, newButtonPrint);
+                // A preview without that toolbar (Mono's) shows the new strip and button instead.
+                if (toolStrip.Parent == null) { newButtonPrint.Text = "Print"; pdia.Controls.Add(toolStrip); }
 
                 newButtonPrint.Click += new EventHandler(Print_Click);
 
@@ -533,7 +536,7 @@ namespace CompactPumpe
                 repCurveIds.Clear();
             }
             printDialog = null;
-            timerPolling.Enabled = true;
+            timerPolling.Enabled = deviceOnline;
         }
 
         private void printRep_PrintPage(Object sender, PrintPageEventArgs e)

@@ -225,7 +225,7 @@ namespace CompactPumpe {
 
         private void reportToolStripMenuItem_Click(object sender, EventArgs e) {
             // Polling is paused for the whole export and turned back on at the end, including
-            // after a cancelled dialog.
+            // after a cancelled dialog, while the device is still there.
             timerPolling.Enabled = false;
             printDialog = new Form2();
             printDialog.Owner = this;
@@ -287,9 +287,9 @@ namespace CompactPumpe {
                             Font curveValFont = new Font("Arial", 11, System.Drawing.FontStyle.Regular);
                             int counterHeight = (int)g.MeasureString(String.Format("#{0:D6}", repCurveIds[currentRepCurve]), curveFont).Height;
                             g.DrawString(String.Format("#{0:D6}", repCurveIds[currentRepCurve]), curveFont, Brushes.Black, new PointF((float)cols[0], (float)y));
-                            // Curve date is stored as year, month, day and time as hour, minute.
+                            // Curve date is stored as year offset from 2000, month, day and time as hour, minute.
                             // An invalid combination throws here.
-                            g.DrawString(new DateTime((int)selectedCurve.Date[0], (int)selectedCurve.Date[1], (int)selectedCurve.Date[2], (int)selectedCurve.Time[0], (int)selectedCurve.Time[1], 0).ToString("g"), curveFont, Brushes.Black, new PointF((float)cols[1], (float)y));
+                            g.DrawString(new DateTime((int)selectedCurve.Date[0] + 2000, (int)selectedCurve.Date[1], (int)selectedCurve.Date[2], (int)selectedCurve.Time[0], (int)selectedCurve.Time[1], 0).ToString("g"), curveFont, Brushes.Black, new PointF((float)cols[1], (float)y));
                             // The chart thumbnail runs from halfway between the last two columns
                             // to the right border, 90 pixels high, at the page's DPI.
                             Bitmap curveImage = GetCurveImage(selectedCurve, Convert.ToInt32(((borders.X + borders.Width) - cols[4]) + (cols[4] - cols[3]) / 2), 90, Convert.ToInt32(g.DpiX));
@@ -366,7 +366,7 @@ namespace CompactPumpe {
                 }
             }
             printDialog = null;
-            timerPolling.Enabled = true;
+            timerPolling.Enabled = deviceOnline;
         }
 
         private void printSingleToolStripMenuItem_Click(object sender, EventArgs e) {

@@ -49,6 +49,7 @@ namespace CompactPumpe
             this.lstPressungen.Name = "lstPressungen";
             this.lstPressungen.Size = new System.Drawing.Size(120, 154);
             this.lstPressungen.TabIndex = 1;
+            this.lstPressungen.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.lstPressungen_ItemCheck);
             // 
             // btnOK
             // 
@@ -56,9 +57,9 @@ namespace CompactPumpe
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(75, 23);
             this.btnOK.TabIndex = 2;
+            this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btnOK.Text = "OK";
             this.btnOK.UseVisualStyleBackColor = true;
-            this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
             // 
             // btnCancel
             // 

@@ -11,7 +11,7 @@ namespace CompactPumpe
     public partial class Form2 : Form
     {
         /// <summary>
-        /// The ticked pressing ids, filled when OK is pressed.
+        /// The ticked pressing ids, of every day shown.
         /// </summary>
         public List<int> selectedCurves = new List<int>();
 
@@ -29,7 +29,7 @@ namespace CompactPumpe
 
         public void AddPressung(long id)
         {
-            lstPressungen.Items.Add(id);
+            lstPressungen.Items.Add(id, selectedCurves.Contains((int)id));
         }
 
         /// <summary>
@@ -65,13 +65,12 @@ namespace CompactPumpe
             RequestDay();
         }
 
-        private void btnOK_Click(object sender, EventArgs e)
+        private void lstPressungen_ItemCheck(object sender, ItemCheckEventArgs e)
         {
-            foreach (object id in lstPressungen.CheckedItems)
-            {
-                selectedCurves.Add(Convert.ToInt32(id));
-            }
-            DialogResult = DialogResult.OK;
+            int id = Convert.ToInt32(lstPressungen.Items[e.Index]);
+            selectedCurves.Remove(id);
+            if (e.NewValue == CheckState.Checked)
+                selectedCurves.Add(id);
         }
     }
 }

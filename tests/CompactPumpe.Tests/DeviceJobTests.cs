@@ -154,13 +154,17 @@ namespace CompactPumpe.Tests
         }
 
         [Fact]
-        public void RemovalClearsTheToolInformation()
+        public void RemovalClearsTheToolInformationAndClosesTheReportDialog()
         {
             using (PumpRun run = new PumpRun(Device))
             {
                 Ui.WaitFor(() => run.Get<ListBox>("lstPressungen").Items.Count > 0);
+                run.ShowMachineState();
+                Form report = run.Open(run.Get<Button>("lblReport").PerformClick);
                 run.Type("unplug");
                 Ui.WaitFor(() => run.Get<ToolStripStatusLabel>("lblStatus").Text == "Device disconnected.");
+                Ui.WaitFor(() => !report.Visible && run.Get<Form2>("printDialog") == null);
+                Assert.False(Ui.Run(() => run.Get<Timer>("timerPolling").Enabled));
                 Assert.DoesNotContain(run.Get<TabPage>("tabMachineState"), Ui.Run(() => run.Get<TabControl>("tabControl1").TabPages.Cast<TabPage>().ToList()));
                 Assert.Equal("", run.Text("txtSerial"));
                 Assert.Equal("", run.Text("txtFWVersion"));

@@ -5,6 +5,7 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 namespace CompactPumpe.Tests
@@ -37,7 +38,36 @@ namespace CompactPumpe.Tests
             pump.BeginOutputReadLine();
             WaitForPump("Listening on port");
             Form = Ui.Run(() => { Form1 f = new Form1(); f.Show(); return f; });
-            Ui.WaitFor(() => Get<System.Windows.Forms.TextBox>("txtOperatingCounter").Text != "");
+            Ui.WaitFor(() => Get<TextBox>("txtOperatingCounter").Text != "");
+        }
+
+        /// <summary>
+        /// Clicks a button whose handler opens a modal dialog, and returns the new dialog.
+        /// </summary>
+        public static Form Open(Form owner, Action click)
+        {
+            int before = Ui.Run(() => Application.OpenForms.Count);
+            Ui.Run(() => owner.BeginInvoke(click));
+            Ui.WaitFor(() => Application.OpenForms.Count > before && Application.OpenForms[Application.OpenForms.Count - 1].Visible, 60);
+            return Ui.Run(() => Application.OpenForms[Application.OpenForms.Count - 1]);
+        }
+
+        /// <summary>
+        /// Goes to another tab and back, as the user does to see Machine State after the device
+        /// came (Mono shows the inserted tab's page only then).
+        /// </summary>
+        public void ShowMachineState()
+        {
+            Ui.Run(() =>
+            {
+                Get<TabControl>("tabControl1").SelectedIndex = 1;
+                Get<TabControl>("tabControl1").SelectedIndex = 0;
+            });
+        }
+
+        public Form Open(Action click)
+        {
+            return Open(Form, click);
         }
 
         public T Get<T>(string field)
@@ -47,7 +77,7 @@ namespace CompactPumpe.Tests
 
         public string Text(string field)
         {
-            return Ui.Run(() => Get<System.Windows.Forms.Control>(field).Text);
+            return Ui.Run(() => Get<Control>(field).Text);
         }
 
         /// <summary>
