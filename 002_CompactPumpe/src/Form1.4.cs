@@ -287,8 +287,8 @@ namespace CompactPumpe {
                             Font curveValFont = new Font("Arial", 11, System.Drawing.FontStyle.Regular);
                             int counterHeight = (int)g.MeasureString(String.Format("#{0:D6}", repCurveIds[currentRepCurve]), curveFont).Height;
                             g.DrawString(String.Format("#{0:D6}", repCurveIds[currentRepCurve]), curveFont, Brushes.Black, new PointF((float)cols[0], (float)y));
-                            // Curve date is stored as year offset from 2000, month, day and time as hour, minute.
-                            // An invalid combination throws here.
+                            // Curve date is stored as year offset from 2000, month, day and time as
+                            // hour, minute. An invalid combination throws here.
                             g.DrawString(new DateTime((int)selectedCurve.Date[0] + 2000, (int)selectedCurve.Date[1], (int)selectedCurve.Date[2], (int)selectedCurve.Time[0], (int)selectedCurve.Time[1], 0).ToString("g"), curveFont, Brushes.Black, new PointF((float)cols[1], (float)y));
                             // The chart thumbnail runs from halfway between the last two columns
                             // to the right border, 90 pixels high, at the page's DPI.

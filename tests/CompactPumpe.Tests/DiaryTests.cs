@@ -43,14 +43,9 @@ namespace CompactPumpe.Tests
             });
         }
 
-        /// <summary>
-        /// Clicks Safe without waiting for it, as it opens a modal dialog; returns that dialog.
-        /// </summary>
         private Form ClickSafe()
         {
-            Ui.Run(() => form.BeginInvoke((Action)Ui.Find<Button>(form, "btnWriteMain").PerformClick));
-            Ui.WaitFor(() => Application.OpenForms.Count > 1);
-            return Ui.Run(() => Application.OpenForms.Cast<Form>().First(f => f != form));
+            return Ui.Open(form, Ui.Run(() => Ui.Find<Button>(form, "btnWriteMain")).PerformClick);
         }
 
         private static object Field(object owner, Type type, string name)
@@ -65,14 +60,14 @@ namespace CompactPumpe.Tests
             Ui.Run(() => Ui.Find<TextBox>(form, "txtSerial").Text = "4711");
             DiaryTab();
             Ui.Run(() => Ui.Find<TextBox>(form, "textBox32").Text = "Seals replaced.");
-            ClickSafe();
+            Form window = ClickSafe();
             Ui.Run(() =>
             {
                 SaveFileDialog dialog = (SaveFileDialog)Field(form, typeof(Form1), "diarySafeDialog");
                 ((ComboBox)Field(dialog, typeof(FileDialog), "fileNameComboBox")).Text = Path.Combine(folder, "chosen", "4711.txt");
                 ((Button)Field(dialog, typeof(FileDialog), "openSaveButton")).PerformClick();
             });
-            Ui.WaitFor(() => Application.OpenForms.Count == 1);
+            Ui.WaitFor(() => !window.Visible);
             Assert.Equal("Seals replaced.", File.ReadAllText(Path.Combine(folder, "chosen", "4711.txt")));
             Assert.Equal(Path.Combine(folder, "chosen"), Settings.Default.Diary);
 
@@ -87,7 +82,7 @@ namespace CompactPumpe.Tests
             Form box = ClickSafe();
             Assert.Equal("Cannot save Diary. Please connect Device.", Ui.Run(() => Field(box, box.GetType(), "msgbox_text")));
             Ui.Run(() => box.Close());
-            Ui.WaitFor(() => Application.OpenForms.Count == 1);
+            Ui.WaitFor(() => !box.Visible);
             Assert.Empty(Directory.GetFileSystemEntries(folder));
             Assert.Equal(folder, Settings.Default.Diary);
         }

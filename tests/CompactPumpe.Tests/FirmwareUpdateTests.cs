@@ -62,10 +62,11 @@ namespace CompactPumpe.Tests
         [Fact]
         public void EmptyFirmwareShowsTheErrorCode()
         {
+            Form[] before = Ui.Run(() => Application.OpenForms.Cast<Form>().ToArray());
             Thread worker = Update(new byte[0]);
             Form box = null;
             // The box is made on the worker thread; once its window exists, Invoke runs on that thread.
-            Ui.WaitFor(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.IsHandleCreated)) != null);
+            Ui.WaitFor(() => (box = Application.OpenForms.Cast<Form>().Except(before).FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.IsHandleCreated)) != null);
             string text = (string)box.GetType().GetField("msgbox_text", Private).GetValue(box);
             box.Invoke(new Action(box.Close));
             Assert.True(worker.Join(20000));

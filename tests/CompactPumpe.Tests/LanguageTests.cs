@@ -18,8 +18,8 @@ namespace CompactPumpe.Tests
             info.RedirectStandardOutput = true;
             using (Process child = Process.Start(info))
             {
+                Assert.True(child.WaitForExit(60000), "the window did not close");
                 string shown = child.StandardOutput.ReadToEnd();
-                child.WaitForExit();
                 return shown.Trim();
             }
         }

@@ -42,17 +42,6 @@ namespace CompactPumpe.Tests
         }
 
         /// <summary>
-        /// Clicks a button whose handler opens a modal dialog, and returns the new dialog.
-        /// </summary>
-        public static Form Open(Form owner, Action click)
-        {
-            int before = Ui.Run(() => Application.OpenForms.Count);
-            Ui.Run(() => owner.BeginInvoke(click));
-            Ui.WaitFor(() => Application.OpenForms.Count > before && Application.OpenForms[Application.OpenForms.Count - 1].Visible, 60);
-            return Ui.Run(() => Application.OpenForms[Application.OpenForms.Count - 1]);
-        }
-
-        /// <summary>
         /// Goes to another tab and back, as the user does to see Machine State after the device
         /// came (Mono shows the inserted tab's page only then).
         /// </summary>
@@ -67,7 +56,7 @@ namespace CompactPumpe.Tests
 
         public Form Open(Action click)
         {
-            return Open(Form, click);
+            return Ui.Open(Form, click);
         }
 
         public T Get<T>(string field)

@@ -37,7 +37,7 @@ namespace CompactPumpe.Tests
             Form preview = run.Get<Form>("pdia");
             string[] old = Directory.Exists(PdfFolder) ? Directory.GetFiles(PdfFolder) : new string[0];
             ToolStrip strip = (ToolStrip)Ui.Run(() => Find(preview, c => c is ToolStrip));
-            Form dialog = PumpRun.Open(preview, () => strip.Items[0].PerformClick());
+            Form dialog = Ui.Open(preview, () => strip.Items[0].PerformClick());
             Ui.Run(() => preview.BeginInvoke((Action)(() => ((Button)Find(dialog, c => c is Button && c.Text == "OK")).PerformClick())));
             string pdf = null;
             for (int i = 0; i < 600 && pdf == null; i++)

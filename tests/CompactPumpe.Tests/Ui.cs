@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -34,7 +35,17 @@ namespace CompactPumpe.Tests
                     ready.WaitOne();
                 }
             }
-            return (T)invoker.Invoke(work);
+            if (!invoker.InvokeRequired)
+                return work();
+            // Not Invoke: a UI thread that hangs fails the test instead of hanging it.
+            IAsyncResult result = invoker.BeginInvoke(work);
+            DateTime end = DateTime.Now.AddSeconds(60);
+            while (!result.IsCompleted)
+            {
+                Assert.True(DateTime.Now < end, "the UI thread does not answer");
+                Thread.Sleep(1);
+            }
+            return (T)invoker.EndInvoke(result);
         }
 
         public static void Run(Action work)
@@ -53,6 +64,19 @@ namespace CompactPumpe.Tests
                 Assert.True(DateTime.Now < end, "timed out");
                 Thread.Sleep(50);
             }
+        }
+
+        /// <summary>
+        /// Clicks something that opens a modal dialog, without waiting for it, and returns the
+        /// dialog.
+        /// </summary>
+        public static Form Open(Control owner, Action click)
+        {
+            Form[] before = Run(() => Application.OpenForms.Cast<Form>().ToArray());
+            Run(() => owner.BeginInvoke(click));
+            Form dialog = null;
+            WaitFor(() => (dialog = Application.OpenForms.Cast<Form>().Except(before).FirstOrDefault(f => f.Visible)) != null, 60);
+            return dialog;
         }
 
         public static T Find<T>(Form form, string name) where T : Control
