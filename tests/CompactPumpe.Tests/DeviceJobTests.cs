@@ -10,16 +10,21 @@ namespace CompactPumpe.Tests
     /// </summary>
     public class DeviceJobTests
     {
+        // The pressings lie in the two months after this one, a year ago: months other than the
+        // current one, which the calendar starts in.
+        internal static readonly DateTime First = new DateTime(DateTime.Today.Year - 1, DateTime.Today.Month, 1).AddMonths(1);
+        internal static readonly DateTime Second = First.AddMonths(1);
+
         internal static readonly string[] Device =
         {
             "SerialNumber=4711", "FirmwareVendor=PUMPFW", "FirmwareVersion=V1.21o", "OperatingHours=360125",
             "ServiceLimit=850", "HardwareError=16", "BatteryVoltage=252", "BoardTemperature=31", "DesiredPressure=500",
             "DesiredPressureLimitL=300", "DesiredPressureLimitH=600", "PressureDeviationL=10", "PressureDeviationH=5",
             "ServiceStartDay=1", "ServiceStartMonth=3", "ServiceStartYear=2026",
-            "Curve=2026-11-20 09:12 351200 500 498 29 254 0 0 40 10 50 120 200 240 249",
-            "Curve=2026-11-20 14:40 351260 500 502 30 251 0 0 40 10 50 120 200 240 251",
-            "Curve=2026-12-03 08:31 358800 480 500 33 247 0 0 40 10 50 120 200 240 250",
-            "Curve=2026-12-10 16:20 360125 500 501 31 252 0 0 40 10 50 120 200 240 250"
+            "Curve=" + First.AddDays(19).ToString("yyyy-MM-dd") + " 09:12 351200 500 498 29 254 0 0 40 10 50 120 200 240 249",
+            "Curve=" + First.AddDays(19).ToString("yyyy-MM-dd") + " 14:40 351260 500 502 30 251 0 0 40 10 50 120 200 240 251",
+            "Curve=" + Second.AddDays(2).ToString("yyyy-MM-dd") + " 08:31 358800 480 500 33 247 0 0 40 10 50 120 200 240 250",
+            "Curve=" + Second.AddDays(9).ToString("yyyy-MM-dd") + " 16:20 360125 500 501 31 252 0 0 40 10 50 120 200 240 250"
         };
 
         [Fact]
@@ -52,11 +57,11 @@ namespace CompactPumpe.Tests
                 ListBox list = run.Get<ListBox>("lstPressungen");
                 Ui.WaitFor(() => list.Items.Count > 0);
                 MonthCalendar calendar = run.Get<MonthCalendar>("monthCalendar1");
-                Assert.Equal(new DateTime(2026, 12, 10), Ui.Run(() => calendar.SelectionStart));
-                Assert.Equal(new[] { new DateTime(2026, 12, 3), new DateTime(2026, 12, 10) }, Ui.Run(() => calendar.BoldedDates));
+                Assert.Equal(Second.AddDays(9), Ui.Run(() => calendar.SelectionStart));
+                Assert.Equal(new[] { Second.AddDays(2), Second.AddDays(9) }, Ui.Run(() => calendar.BoldedDates));
                 Assert.Equal(new object[] { 4L }, Ui.Run(() => list.Items.Cast<object>().ToArray()));
                 Assert.Equal(0, Ui.Run(() => list.SelectedIndex));
-                Assert.Equal(new DateTime(2026, 12, 10, 16, 20, 0).ToString("G"), run.Text("txtCurveDate"));
+                Assert.Equal(Second.AddDays(9).AddHours(16).AddMinutes(20).ToString("G"), run.Text("txtCurveDate"));
                 Assert.Equal("501", run.Text("txtCurveMaxPressure"));
                 ZedGraph.CurveItem curve = Ui.Run(() => run.Get<ZedGraph.ZedGraphControl>("zedGraphControl1").GraphPane.CurveList["Curve"]);
                 // Origin, the samples up to the peak doubled, the maximum pressure, the drop.
@@ -70,12 +75,12 @@ namespace CompactPumpe.Tests
             using (PumpRun run = new PumpRun(Device))
             {
                 Ui.WaitFor(() => run.Get<ListBox>("lstPressungen").Items.Count > 0);
-                Ui.Run(() => run.Get<MonthCalendar>("monthCalendar1").SelectionStart = new DateTime(2026, 11, 20));
+                Ui.Run(() => run.Get<MonthCalendar>("monthCalendar1").SelectionStart = First.AddDays(19));
                 ListBox list = run.Get<ListBox>("lstPressungen");
                 Ui.WaitFor(() => list.Items.Count == 2);
                 Ui.Run(() => list.SelectedIndex = 1);
                 Ui.WaitFor(() => run.Text("txtCurveCounter") == "2");
-                Assert.Equal(new DateTime(2026, 11, 20, 14, 40, 0).ToString("G"), run.Text("txtCurveDate"));
+                Assert.Equal(First.AddDays(19).AddHours(14).AddMinutes(40).ToString("G"), run.Text("txtCurveDate"));
                 Assert.Equal("97:34:20", run.Text("txtCurveRunningTime"));
                 Assert.Equal("30", run.Text("txtCurveChipTemp"));
             }
@@ -89,10 +94,10 @@ namespace CompactPumpe.Tests
                 ListBox list = run.Get<ListBox>("lstPressungen");
                 Ui.WaitFor(() => list.Items.Count > 0);
                 MonthCalendar calendar = run.Get<MonthCalendar>("monthCalendar1");
-                Ui.Run(() => calendar.SelectionStart = new DateTime(2026, 11, 20));
+                Ui.Run(() => calendar.SelectionStart = First.AddDays(19));
                 Ui.WaitFor(() => list.Items.Count == 2);
-                Ui.WaitFor(() => calendar.BoldedDates.Contains(new DateTime(2026, 11, 20)));
-                Ui.Run(() => calendar.SelectionStart = new DateTime(2026, 12, 3));
+                Ui.WaitFor(() => calendar.BoldedDates.Contains(First.AddDays(19)));
+                Ui.Run(() => calendar.SelectionStart = Second.AddDays(2));
                 Ui.WaitFor(() => list.Items.Count == 1 && list.Items[0].Equals(3L));
             }
         }

@@ -54,16 +54,16 @@ namespace CompactPumpe.Tests
 
         private const int Count = 16;
 
-        private static int Day(int curve)
+        private static DateTime Day(int curve)
         {
-            return curve < 3 ? 3 : 10;
+            return DeviceJobTests.Second.AddDays(curve < 3 ? 2 : 9);
         }
 
         [Fact]
         public void ReportOfTwoDaysRunsOntoASecondPage()
         {
             string[] device = DeviceJobTests.Device.Where(l => !l.StartsWith("Curve")).Concat(
-                Enumerable.Range(0, Count).Select(i => String.Format("Curve=2026-12-{0:D2} {1:D2}:{2:D2} 3600 500 501 31 252 0 0 40 10 50 120 200 240 250", Day(i), 8 + i / 4, i % 4 * 15))).ToArray();
+                Enumerable.Range(0, Count).Select(i => String.Format("Curve={0:yyyy-MM-dd} {1:D2}:{2:D2} 3600 500 501 31 252 0 0 40 10 50 120 200 240 250", Day(i), 8 + i / 4, i % 4 * 15))).ToArray();
             using (PumpRun run = new PumpRun(device))
             {
                 Ui.WaitFor(() => run.Get<ListBox>("lstPressungen").Items.Count > 0);
@@ -71,20 +71,20 @@ namespace CompactPumpe.Tests
                 Form2 select = (Form2)run.Open(run.Get<Button>("lblReport").PerformClick);
                 MonthCalendar calendar = (MonthCalendar)Ui.Run(() => Ui.Find<MonthCalendar>(select, "monthCalendar1"));
                 CheckedListBox list = (CheckedListBox)Ui.Run(() => Ui.Find<CheckedListBox>(select, "lstPressungen"));
-                foreach (int day in new[] { 3, 10 })
+                foreach (int curve in new[] { 0, Count - 1 })
                 {
-                    Ui.Run(() => calendar.SelectionStart = new DateTime(2026, 12, day));
-                    Ui.WaitFor(() => list.Items.Count == (day == 3 ? 3 : Count - 3));
+                    Ui.Run(() => calendar.SelectionStart = Day(curve));
+                    Ui.WaitFor(() => list.Items.Count == (curve == 0 ? 3 : Count - 3));
                     Ui.Run(() => { for (int i = 0; i < list.Items.Count; i++) list.SetItemChecked(i, true); });
                 }
-                Ui.Run(() => calendar.SelectionStart = new DateTime(2026, 12, 3));
+                Ui.Run(() => calendar.SelectionStart = Day(0));
                 Ui.WaitFor(() => list.CheckedItems.Count == 3);
                 Ui.Run(() => Ui.Find<Button>(select, "btnOK").PerformClick());
                 Ui.WaitFor(() => run.Get<Form>("pdia") != null && run.Get<Form>("pdia").Visible, 60);
 
                 string[] pages = Print(run);
                 Assert.True(pages.Length >= 2);
-                string[] dates = Ui.Run(() => Enumerable.Range(0, Count).Select(i => new DateTime(2026, 12, Day(i), 8 + i / 4, i % 4 * 15, 0).ToString("g")).ToArray());
+                string[] dates = Ui.Run(() => Enumerable.Range(0, Count).Select(i => Day(i).AddHours(8 + i / 4).AddMinutes(i % 4 * 15).ToString("g")).ToArray());
                 for (int i = 0; i < Count; i++)
                 {
                     string page = pages.Single(p => p.Contains(String.Format("#{0:D6}", i + 1)));
