@@ -1,3 +1,4 @@
+// Part of the stand-in for the pump itself; see Program.cs.
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -1,3 +1,4 @@
+// Part of the stand-in for the outside USB HID component; see UsbHidPort.cs.
 using System;
 
 namespace UsbLibrary
