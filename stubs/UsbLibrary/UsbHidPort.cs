@@ -14,7 +14,7 @@ namespace UsbLibrary
 {
     public class UsbHidPort
     {
-        public const int DefaultPort = 22352;
+        private const int DefaultPort = 22352;
 
         private Control window;
         private Thread watcher;
