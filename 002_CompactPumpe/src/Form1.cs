@@ -146,10 +146,12 @@ namespace CompactPumpe
         public void ShowTabs()
         {
             tabControl1.TabPages.Insert(0, tabMachineState);
+            tabControl1.SelectedTab.Show();
         }
         public void HideTabs()
         {
             tabControl1.TabPages.Remove(tabMachineState);
+            tabControl1.SelectedTab.Show();
         }
         #endregion
 

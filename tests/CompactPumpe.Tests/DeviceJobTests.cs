@@ -164,13 +164,13 @@ namespace CompactPumpe.Tests
             using (PumpRun run = new PumpRun(Device))
             {
                 Ui.WaitFor(() => run.Get<ListBox>("lstPressungen").Items.Count > 0);
-                run.ShowMachineState();
                 Form report = run.Open(run.Get<Button>("lblReport").PerformClick);
                 run.Type("unplug");
                 Ui.WaitFor(() => run.Get<ToolStripStatusLabel>("lblStatus").Text == "Device disconnected.");
                 Ui.WaitFor(() => !report.Visible && run.Get<Form2>("printDialog") == null);
                 Assert.False(Ui.Run(() => run.Get<Timer>("timerPolling").Enabled));
                 Assert.DoesNotContain(run.Get<TabPage>("tabMachineState"), Ui.Run(() => run.Get<TabControl>("tabControl1").TabPages.Cast<TabPage>().ToList()));
+                Assert.True(Ui.Run(() => run.Get<TabControl>("tabControl1").SelectedTab.Visible));
                 Assert.Equal("", run.Text("txtSerial"));
                 Assert.Equal("", run.Text("txtFWVersion"));
             }

@@ -41,19 +41,6 @@ namespace CompactPumpe.Tests
             Ui.WaitFor(() => Get<TextBox>("txtOperatingCounter").Text != "");
         }
 
-        /// <summary>
-        /// Goes to another tab and back, as the user does to see Machine State after the device
-        /// came (Mono shows the inserted tab's page only then).
-        /// </summary>
-        public void ShowMachineState()
-        {
-            Ui.Run(() =>
-            {
-                Get<TabControl>("tabControl1").SelectedIndex = 1;
-                Get<TabControl>("tabControl1").SelectedIndex = 0;
-            });
-        }
-
         public Form Open(Action click)
         {
             return Ui.Open(Form, click);

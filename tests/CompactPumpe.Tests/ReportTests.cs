@@ -67,7 +67,6 @@ namespace CompactPumpe.Tests
             using (PumpRun run = new PumpRun(device))
             {
                 Ui.WaitFor(() => run.Get<ListBox>("lstPressungen").Items.Count > 0);
-                run.ShowMachineState();
                 Form2 select = (Form2)run.Open(run.Get<Button>("lblReport").PerformClick);
                 MonthCalendar calendar = (MonthCalendar)Ui.Run(() => Ui.Find<MonthCalendar>(select, "monthCalendar1"));
                 CheckedListBox list = (CheckedListBox)Ui.Run(() => Ui.Find<CheckedListBox>(select, "lstPressungen"));
@@ -102,7 +101,6 @@ namespace CompactPumpe.Tests
             using (PumpRun run = new PumpRun(DeviceJobTests.Device))
             {
                 Ui.WaitFor(() => run.Get<TextBox>("txtCurveMaxPressure").Text != "");
-                run.ShowMachineState();
                 run.Open(run.Get<Button>("lblPrintSingle").PerformClick);
                 PrintDocument document = Ui.Run(() => run.Get<PrintPreviewDialog>("pdia").Document);
                 Func<string, byte[]> page = comment => Ui.Run(() =>

@@ -16,6 +16,7 @@ namespace CompactPumpe.Tests
             {
                 string[] tabs = Ui.Run(() => Ui.Find<TabControl>(form, "tabControl1").TabPages.Cast<TabPage>().Select(t => t.Name).ToArray());
                 Assert.Equal(new[] { "tabMaintenanceDiary", "tabErrorProtocol", "tabInformation" }, tabs);
+                Assert.True(Ui.Run(() => Ui.Find<TabControl>(form, "tabControl1").SelectedTab.Visible));
             }
             finally
             {
