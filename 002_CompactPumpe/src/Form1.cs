@@ -276,7 +276,7 @@ namespace CompactPumpe
                                     monthCalendar1.DateChanged -= new DateRangeEventHandler(monthCalendar1_DateChanged);
                                     // The curve date bytes are year offset from 2000, month and
                                     // day.
-                                    monthCalendar1.SelectionStart = monthCalendar1.SelectionEnd = new DateTime(2000 + curve.Date[0], curve.Date[1], curve.Date[2]);
+                                    monthCalendar1.SetDate(new DateTime(2000 + curve.Date[0], curve.Date[1], curve.Date[2]));
                                     monthCalendar1.DateChanged += new DateRangeEventHandler(monthCalendar1_DateChanged);
 
                                     byte[] monthRequest = new byte[2];

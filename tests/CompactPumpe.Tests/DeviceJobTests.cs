@@ -58,6 +58,8 @@ namespace CompactPumpe.Tests
                 Ui.WaitFor(() => list.Items.Count > 0);
                 MonthCalendar calendar = run.Get<MonthCalendar>("monthCalendar1");
                 Assert.Equal(Second.AddDays(9), Ui.Run(() => calendar.SelectionStart));
+                SelectionRange shown = Ui.Run(() => calendar.GetDisplayRange(true));
+                Assert.InRange(Second.AddDays(9), shown.Start, shown.End);
                 Assert.Equal(new[] { Second.AddDays(2), Second.AddDays(9) }, Ui.Run(() => calendar.BoldedDates));
                 Assert.Equal(new object[] { 4L }, Ui.Run(() => list.Items.Cast<object>().ToArray()));
                 Assert.Equal(0, Ui.Run(() => list.SelectedIndex));
