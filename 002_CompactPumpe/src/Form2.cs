@@ -30,6 +30,8 @@ namespace CompactPumpe
         public void AddPressung(long id)
         {
             lstPressungen.Items.Add(id, selectedCurves.Contains((int)id));
+            // Mono draws an item before Add sets its tick: redraw so the last one shows it too.
+            lstPressungen.Invalidate();
         }
 
         /// <summary>
