@@ -143,7 +143,8 @@ namespace CompactPumpe.Tests
                 Assert.StartsWith(new DateTime(2020, 1, 2).ToShortDateString(), run.Text("txtSystemDate"));
                 Ui.Run(() => run.Get<Button>("btnAdjustDate").PerformClick());
                 run.WaitForPump("Date=" + DateTime.Today.ToString("yyyy-MM-dd"));
-                run.WaitForPump("Time=" + DateTime.Now.ToString("HH:"));
+                TimeSpan time = TimeSpan.Parse(run.WaitForPump("Time=").Substring(5));
+                Assert.InRange(DateTime.Now.TimeOfDay - time, TimeSpan.FromSeconds(-1), TimeSpan.FromMinutes(1));
                 Ui.WaitFor(() => run.Get<TextBox>("txtSystemDate").Text.StartsWith(DateTime.Today.ToShortDateString()));
             }
         }

@@ -65,14 +65,14 @@ namespace CompactPumpe.Tests
             pump.StandardInput.Flush();
         }
 
-        public void WaitForPump(string line)
+        public string WaitForPump(string line)
         {
             DateTime end = DateTime.Now.AddSeconds(20);
             while (true)
             {
                 lock (output)
                     if (output.Exists(l => l != null && l.StartsWith(line)))
-                        return;
+                        return output.Find(l => l != null && l.StartsWith(line));
                 Assert.True(DateTime.Now < end, "the pump never printed " + line);
                 System.Threading.Thread.Sleep(50);
             }
