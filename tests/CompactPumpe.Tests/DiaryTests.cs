@@ -61,12 +61,7 @@ namespace CompactPumpe.Tests
             DiaryTab();
             Ui.Run(() => Ui.Find<TextBox>(form, "textBox32").Text = "Seals replaced.");
             Form window = ClickSafe();
-            Ui.Run(() =>
-            {
-                SaveFileDialog dialog = (SaveFileDialog)Field(form, typeof(Form1), "diarySafeDialog");
-                ((ComboBox)Field(dialog, typeof(FileDialog), "fileNameComboBox")).Text = Path.Combine(folder, "chosen", "4711.txt");
-                ((Button)Field(dialog, typeof(FileDialog), "openSaveButton")).PerformClick();
-            });
+            Ui.Answer(window, Path.Combine(folder, "chosen", "4711.txt"));
             Ui.WaitFor(() => !window.Visible);
             Assert.Equal("Seals replaced.", File.ReadAllText(Path.Combine(folder, "chosen", "4711.txt")));
             Assert.Equal(Path.Combine(folder, "chosen"), Settings.Default.Diary);

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -36,41 +35,60 @@ namespace CompactPumpe.Tests
         }
 
         /// <summary>
-        /// Starts Form1's update with the given firmware on a worker thread, as the FW Update
-        /// button does.
+        /// Clicks FW Update on the Firmware tab and chooses the given firmware in its file dialog.
         /// </summary>
-        private Thread Update(byte[] firmware)
+        private void Update(byte[] firmware)
         {
             string file = Path.Combine(dir, "new.dfu");
             File.WriteAllBytes(file, firmware);
-            Thread worker = new Thread(() => typeof(Form1).GetMethod("DoUpdate", Private).Invoke(form, new object[] { file }));
-            worker.IsBackground = true;
-            worker.Start();
-            return worker;
+            Button button = Ui.Run(() =>
+            {
+                Ui.Find<TabControl>(form, "tabControl1").SelectedTab = Ui.Find<TabPage>(form, "tabErrorProtocol");
+                return Ui.Find<Button>(form, "btnFirmware");
+            });
+            Ui.Answer(Ui.Open(form, button.PerformClick), file);
+        }
+
+        /// <summary>
+        /// Waits for the message box that is not among the given forms, closes it and returns its
+        /// text.
+        /// </summary>
+        private static string Box(Form[] before)
+        {
+            Form box = null;
+            // An update's box is made on its worker thread; once its window exists, Invoke runs on that thread.
+            Ui.WaitFor(() => (box = Application.OpenForms.Cast<Form>().Except(before).FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.IsHandleCreated)) != null);
+            string text = (string)box.GetType().GetField("msgbox_text", Private).GetValue(box);
+            box.Invoke(new Action(box.Close));
+            return text;
         }
 
         [Fact]
         public void UpdateWritesTheFirmwareIntoTheFlash()
         {
             byte[] firmware = Enumerable.Range(0, 3000).Select(i => (byte)i).ToArray();
-            Assert.True(Update(firmware).Join(20000));
-            Assert.Equal(firmware, File.ReadAllBytes(Path.Combine(dir, "flash.bin")));
+            Update(firmware);
             ToolStripStatusLabel status = (ToolStripStatusLabel)typeof(Form1).GetField("lblStatus", Private).GetValue(form);
-            Assert.Equal("Firmware update successful.", Ui.Run(() => status.Text));
+            Ui.WaitFor(() => status.Text == "Firmware update successful.");
+            Assert.Equal(firmware, File.ReadAllBytes(Path.Combine(dir, "flash.bin")));
         }
 
         [Fact]
         public void EmptyFirmwareShowsTheErrorCode()
         {
             Form[] before = Ui.Run(() => Application.OpenForms.Cast<Form>().ToArray());
-            Thread worker = Update(new byte[0]);
-            Form box = null;
-            // The box is made on the worker thread; once its window exists, Invoke runs on that thread.
-            Ui.WaitFor(() => (box = Application.OpenForms.Cast<Form>().Except(before).FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.IsHandleCreated)) != null);
-            string text = (string)box.GetType().GetField("msgbox_text", Private).GetValue(box);
-            box.Invoke(new Action(box.Close));
-            Assert.True(worker.Join(20000));
-            Assert.Equal("Updating Failed, Error:2", text);
+            Update(new byte[0]);
+            Assert.Equal("Updating Failed, Error:2", Box(before));
+        }
+
+        [Fact]
+        public void NoDeviceInProgrammingModeWarnsAndLeavesTheFlash()
+        {
+            Environment.SetEnvironmentVariable("DFU_DEVICE", null);
+            Form[] before = Ui.Run(() => Application.OpenForms.Cast<Form>().ToArray());
+            Update(new byte[] { 1, 2, 3 });
+            Assert.StartsWith("No device found." + Environment.NewLine + "Please connect your device", Box(before));
+            Assert.Empty(File.ReadAllBytes(Path.Combine(dir, "flash.bin")));
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -77,6 +78,20 @@ namespace CompactPumpe.Tests
             Form dialog = null;
             WaitFor(() => (dialog = Application.OpenForms.Cast<Form>().Except(before).FirstOrDefault(f => f.Visible)) != null, 60);
             return dialog;
+        }
+
+        /// <summary>
+        /// Answers the window of an open file dialog with the given file, as the user types it and
+        /// clicks Open or Save.
+        /// </summary>
+        public static void Answer(Form window, string file)
+        {
+            Run(() =>
+            {
+                object dialog = window.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window);
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = file;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
+            });
         }
 
         public static T Find<T>(Form form, string name) where T : Control
