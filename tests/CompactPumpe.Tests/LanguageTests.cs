@@ -11,7 +11,7 @@ namespace CompactPumpe.Tests
         /// <summary>
         /// Runs Program's scenario in a child process and returns the line it prints.
         /// </summary>
-        private static string Window(string scenario)
+        internal static string Window(string scenario)
         {
             ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + new Uri(typeof(Program).Assembly.CodeBase).LocalPath + "\" " + scenario);
             info.UseShellExecute = false;
