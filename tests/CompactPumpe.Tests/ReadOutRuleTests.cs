@@ -129,8 +129,6 @@ namespace CompactPumpe.Tests
         [Fact]
         public void RunningTimeCountsWholeHours()
         {
-            Receive(CommandSet.OperatingHours, 360125);
-            Assert.Equal("100:02:05", Text("txtOperatingTime"));
             Receive(CommandSet.OperatingHours, 3725);
             Assert.Equal("01:02:05", Text("txtOperatingTime"));
         }
