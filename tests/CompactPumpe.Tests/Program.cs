@@ -7,9 +7,9 @@ using CompactPumpe.Properties;
 namespace CompactPumpe.Tests
 {
     /// <summary>
-    /// Runs Form1 in a process of its own, started by LanguageTests from the test output folder:
-    /// Form1 reads lang.xml from the folder of the program started, and under the test runner that
-    /// is the SDK's folder, and so does it look for the manuals. "flag" starts with no saved
+    /// Runs Form1 in a process of its own, started by LanguageTests and ManualTests from the test
+    /// output folder: Form1 reads lang.xml and looks for the manuals in the folder of the program
+    /// started, and under the test runner that is the SDK's folder. "flag" starts with no saved
     /// language and clicks the French flag; "start" starts with the saved one and then clears it;
     /// "manuals" clicks both manual links. Prints what the window shows.
     /// </summary>
