@@ -32,7 +32,7 @@ namespace CompactPumpe
 			string warning = "";
 			// The top three bits of the 16-bit word select the warning class, the low 13 bits
 			// carry the detail; a class with zero detail shows no warning. Example: 0x4005 >> 13 =
-			// 2 gives "Service".
+			// 2 gives "Service"; 0x2005 >> 13 = 1 gives "Pressure".
 			switch (msg.Warnings >> 13)
 			{
 			case 2:
@@ -41,8 +41,8 @@ namespace CompactPumpe
 			case 4:
 				warning = (msg.Warnings & 0x1fff) == 0 ? "" : "Akku";
 				break;
-			case 8:
-				warning = (msg.Warnings & 0x1fff) == 0 ? "" : "Prssure";
+			case 1:
+				warning = (msg.Warnings & 0x1fff) == 0 ? "" : "Pressure";
 				break;
 			}
 			txtCurveWarning.Text = warning;

@@ -607,10 +607,13 @@ namespace CompactPumpe
                 string warn = "";
                 // The top three bits of Warnings (value >> 13) select the warning group and the
                 // low 13 bits (mask 0x1FFF) hold the flags. Example: 0x4001 gives group 2 with
-                // flags 0x0001, so "Service" is shown. If the group is 2 or 4 but the flags are 0,
-                // nothing is shown.
+                // flags 0x0001, so "Service" is shown; group 1 is "Pressure". If the group is 1, 2
+                // or 4 but the flags are 0, nothing is shown.
                 switch (dataCurve.Warnings >> 13)
                 {
+                    case 1:
+                        warn = (dataCurve.Warnings & 0x1FFF) != 0 ? "Pressure" : "";
+                        break;
                     case 2:
                         warn = (dataCurve.Warnings & 0x1FFF) != 0 ? "Service" : "";
                         break;

@@ -314,9 +314,10 @@ namespace CompactPumpe {
                             string statusFlag = "";
                             // The top three bits of the 16-bit warning word pick the category and
                             // the low 13 bits (mask 8191) carry the flags. Example: 0x4003 >> 13 =
-                            // 2 with low bits 3, so "Service" is shown. A category with no flag
-                            // bits set prints nothing.
+                            // 2 with low bits 3, so "Service" is shown; category 1 is "Pressure".
+                            // A category with no flag bits set prints nothing.
                             switch (selectedCurve.Warnings >> 13) {
+                                case 1: statusFlag = ((selectedCurve.Warnings & 8191) != 0) ? "Pressure" : ""; break;
                                 case 2: statusFlag = ((selectedCurve.Warnings & 8191) != 0) ? "Service" : ""; break;
                                 case 4: statusFlag = ((selectedCurve.Warnings & 8191) != 0) ? "Akku" : ""; break;
                             }

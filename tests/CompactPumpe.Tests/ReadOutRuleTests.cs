@@ -75,7 +75,7 @@ namespace CompactPumpe.Tests
             Assert.Equal(new[] { "Voltage underrun", "Service" }, seen[0]);
             Assert.Equal(new[] { "Overheat, Power stage error", "Akku" }, seen[1]);
             Assert.Equal(new[] { "Contol time overrun, Pressure error", "" }, seen[2]);
-            Assert.Equal(new[] { "", "" }, seen[3]);
+            Assert.Equal(new[] { "", "Pressure" }, seen[3]);
         }
 
         [Fact]
