@@ -759,10 +759,11 @@ namespace CompactPumpe
 		 private void monthCalendar1_DateChanged(object sender, DateRangeEventArgs e)
 		 {
 			 // The pressing days are requested per month, so only a month change sends a new
-			 // request.
-			 if (currentMonth != monthCalendar1.SelectionStart.Month)
+			 // request; currentMonth holds year * 12 + month, so the same month of another year
+			 // is a change too.
+			 if (currentMonth != monthCalendar1.SelectionStart.Year * 12 + monthCalendar1.SelectionStart.Month)
 			 {
-				 currentMonth = monthCalendar1.SelectionStart.Month;
+				 currentMonth = monthCalendar1.SelectionStart.Year * 12 + monthCalendar1.SelectionStart.Month;
 				 comm.SendFrame(CommandSet.OperatingCurveMonth, false, new byte[] { Convert.ToByte(monthCalendar1.SelectionStart.Year-2000), Convert.ToByte(monthCalendar1.SelectionStart.Month) });
 			 }
 			 if (selected != monthCalendar1.SelectionStart)

@@ -54,7 +54,7 @@ namespace CompactPumpe
         private byte[] packetPressung = new byte[256];
         private DateTime SystemDate = DateTime.Now;
         private DateTime ServiceDate = DateTime.Now;
-        private int currentMonth = DateTime.Now.Month;
+        private int currentMonth = DateTime.Now.Year * 12 + DateTime.Now.Month;
         private DateTime selected = DateTime.MinValue;
         private List<int> repCurveIds = new List<int>();
         private List<DataCurve> repCurves = new List<DataCurve>();

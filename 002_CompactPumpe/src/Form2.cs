@@ -15,6 +15,7 @@ namespace CompactPumpe
         /// </summary>
         public List<int> selectedCurves = new List<int>();
 
+        // Year * 12 + month of the month whose pressing days were asked for last.
         private int currentMonth;
 
         public Form2()
@@ -39,7 +40,7 @@ namespace CompactPumpe
         /// </summary>
         public void init()
         {
-            currentMonth = monthCalendar1.SelectionStart.Month;
+            currentMonth = monthCalendar1.SelectionStart.Year * 12 + monthCalendar1.SelectionStart.Month;
             RequestMonth();
             RequestDay();
         }
@@ -59,9 +60,9 @@ namespace CompactPumpe
         private void monthCalendar1_DateChanged(object sender, DateRangeEventArgs e)
         {
             lstPressungen.Items.Clear();
-            if (currentMonth != monthCalendar1.SelectionStart.Month)
+            if (currentMonth != monthCalendar1.SelectionStart.Year * 12 + monthCalendar1.SelectionStart.Month)
             {
-                currentMonth = monthCalendar1.SelectionStart.Month;
+                currentMonth = monthCalendar1.SelectionStart.Year * 12 + monthCalendar1.SelectionStart.Month;
                 RequestMonth();
             }
             RequestDay();

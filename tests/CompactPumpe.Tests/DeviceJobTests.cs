@@ -96,6 +96,8 @@ namespace CompactPumpe.Tests
                 ListBox list = run.Get<ListBox>("lstPressungen");
                 Ui.WaitFor(() => list.Items.Count > 0);
                 MonthCalendar calendar = run.Get<MonthCalendar>("monthCalendar1");
+                // First the same month a year later: going back is a month change too.
+                Ui.Run(() => calendar.SelectionStart = First.AddYears(1));
                 Ui.Run(() => calendar.SelectionStart = First.AddDays(19));
                 Ui.WaitFor(() => list.Items.Count == 2);
                 Ui.WaitFor(() => calendar.BoldedDates.Contains(First.AddDays(19)));

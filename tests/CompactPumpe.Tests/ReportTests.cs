@@ -96,6 +96,23 @@ namespace CompactPumpe.Tests
         }
 
         [Fact]
+        public void ReportDialogBoldsThePressingDaysOfTheSameMonthInAnotherYear()
+        {
+            using (PumpRun run = new PumpRun(DeviceJobTests.Device))
+            {
+                Ui.WaitFor(() => run.Get<ListBox>("lstPressungen").Items.Count > 0);
+                Form2 select = (Form2)run.Open(run.Get<Button>("lblReport").PerformClick);
+                MonthCalendar calendar = (MonthCalendar)Ui.Run(() => Ui.Find<MonthCalendar>(select, "monthCalendar1"));
+                CheckedListBox list = (CheckedListBox)Ui.Run(() => Ui.Find<CheckedListBox>(select, "lstPressungen"));
+                Ui.Run(() => calendar.SelectionStart = DeviceJobTests.First.AddYears(1));
+                Ui.Run(() => calendar.SelectionStart = DeviceJobTests.First.AddDays(19));
+                Ui.WaitFor(() => list.Items.Count == 2);
+                Ui.WaitFor(() => calendar.BoldedDates.Contains(DeviceJobTests.First.AddDays(19)));
+                Ui.Run(() => select.Close());
+            }
+        }
+
+        [Fact]
         public void SinglePageHoldsTheShownCurveAndTheComment()
         {
             using (PumpRun run = new PumpRun(DeviceJobTests.Device))
