@@ -411,17 +411,20 @@ namespace CompactPumpe
 			param[1] = (byte)DateTime.Now.Month;
 			param[2] = (byte)DateTime.Now.Day;
 
-			comm.SendFrame(CommandSet.Date, true, param);
-			dt = DateTime.Now.AddMilliseconds(100);
-			while (DateTime.Now < dt)
-				Application.DoEvents();
 			try 
 			{ 
+				comm.SendFrame(CommandSet.Date, true, param);
+				dt = DateTime.Now.AddMilliseconds(100);
+				while (DateTime.Now < dt)
+					Application.DoEvents();
 				// Time is sent as seconds since midnight.
 				comm.SendFrame(CommandSet.Time, true, Convert.ToInt32(DateTime.Now.TimeOfDay.TotalSeconds));
 			}
 			catch
-			{}
+			{
+				// Either frame fails only when the device is gone.
+				MessageBox.Show(this, hintLostDevice);
+			}
 		}
 
 		private void btnSetSerial_Click(object sender, EventArgs e)

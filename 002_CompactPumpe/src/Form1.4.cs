@@ -438,11 +438,11 @@ namespace CompactPumpe {
 
         private void button3_Click(object sender, EventArgs e) {
             try {
-                // Sends the desired pressure straight to the device, skipping the write queue; any
-                // failure is silently ignored.
+                // Sends the desired pressure straight to the device, skipping the write queue; a
+                // failure means the device is gone, which the user is told.
                 comm.SendFrame(CommandSet.DesiredPressure, true, Convert.ToUInt16(numDesiredPressure.Value));
             } catch {
-
+                MessageBox.Show(this, hintLostDevice);
             }
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -148,6 +149,13 @@ namespace CompactPumpe.Tests
                 TimeSpan time = TimeSpan.Parse(run.WaitForPump("Time=").Substring(5));
                 Assert.InRange(DateTime.Now.TimeOfDay - time, TimeSpan.FromSeconds(-1), TimeSpan.FromMinutes(1));
                 Ui.WaitFor(() => run.Get<TextBox>("txtSystemDate").Text.StartsWith(DateTime.Today.ToShortDateString()));
+
+                // With the device gone, the button says so instead of failing.
+                run.Type("unplug");
+                Ui.WaitFor(() => run.Get<ToolStripStatusLabel>("lblStatus").Text == "Device disconnected.");
+                Form box = run.Open(run.Get<Button>("btnAdjustDate").PerformClick);
+                Assert.Equal("Device disconnected.", Ui.Run(() => box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box)));
+                Ui.Run(() => box.Close());
             }
         }
 
