@@ -99,9 +99,9 @@ namespace CompactPumpe
 			decimal low = msg.DesiredPressure - msg.DesiredPressure * numDeriveLow.Value / 100;
 			decimal high = msg.DesiredPressure + msg.DesiredPressure * numDeriveHigh.Value / 100;
 
-			// Top of the red band is 10 above whichever is larger, the measured peak or the upper
-			// limit, so the curve never leaves the drawn area.
-			double hi = highest > Convert.ToDouble(high) ? highest + 10 : Convert.ToDouble(high+10);
+			// Top of the red band is 10 above whichever is larger, the plotted (doubled) peak or the
+			// upper limit, so the curve never leaves the drawn area.
+			double hi = highest * 2 > Convert.ToDouble(high) ? highest * 2 + 10 : Convert.ToDouble(high+10);
 			// Lower white strip at 40 % of the desired pressure covers the bottom of the filled
 			// bands.
 			double middle = msg.DesiredPressure * 0.4;

@@ -46,9 +46,8 @@ namespace CompactPumpe {
             // percentages. Example: 200 with 10% and 15% gives 180 and 230.
             decimal minimum = (decimal)msg.DesiredPressure - (decimal)msg.DesiredPressure * numDeriveLow.Value / 100;
             decimal maximum2 = (decimal)msg.DesiredPressure + (decimal)msg.DesiredPressure * numDeriveHigh.Value / 100;
-            // Chart top is the larger of the peak sample and the upper band, plus 10. The peak
-            // here is the raw sample, not the doubled plotted value.
-            double hMax = maximum > Convert.ToDouble(maximum2) ? maximum + 10 : Convert.ToDouble(maximum2) + 10;
+            // Chart top is the larger of the plotted (doubled) peak and the upper band, plus 10.
+            double hMax = maximum * 2 > Convert.ToDouble(maximum2) ? maximum * 2 + 10 : Convert.ToDouble(maximum2) + 10;
             double desPressHalf = msg.DesiredPressure * 0.4;
             pPower.Add(0, Convert.ToDouble(minimum));
             pRedMax.Add(0, hMax);
