@@ -594,7 +594,8 @@ namespace CompactPumpe
 				// No resolver, so external entities and DTDs in the loaded file are not fetched.
 				xdoc.XmlResolver = null;
 				xdoc.Load(xmlOpenDialog.FileName);
-				foreach (System.Xml.XmlNode node in xdoc.DocumentElement.ChildNodes)
+				// Elements only: a comment in the file has no attributes.
+				foreach (System.Xml.XmlNode node in xdoc.DocumentElement.SelectNodes("*"))
 				{
 					foreach (Control c in pnlSingleParam.Controls)
 					{

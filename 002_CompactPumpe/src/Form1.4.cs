@@ -140,10 +140,11 @@ namespace CompactPumpe {
                 // fetched.
                 document.XmlResolver = null;
                 document.Load(txtParameterFile.Text);
-                // Each node's "name" is matched to a NumericUpDown in pnlSingleParam with the same
-                // control name; a missing "name" or "value" attribute throws. The "Service" node
-                // holds the service date as a Windows file time in UTC and its "enabled" flag.
-                foreach (XmlNode node in document.DocumentElement.ChildNodes) {
+                // Each element's "name" is matched to a NumericUpDown in pnlSingleParam with the same
+                // control name (comments are passed over); a missing "name" or "value" attribute
+                // throws. The "Service" element holds the service date as a Windows file time in UTC
+                // and its "enabled" flag.
+                foreach (XmlNode node in document.DocumentElement.SelectNodes("*")) {
                     foreach (Control contr in pnlSingleParam.Controls) {
                         if (contr.Name == node.Attributes["name"].InnerText) {
                             ((NumericUpDown)contr).Value = Convert.ToDecimal(node.Attributes["value"].InnerText);
