@@ -294,6 +294,7 @@ namespace CompactPumpe {
                             // to the right border, 90 pixels high, at the page's DPI.
                             Bitmap curveImage = GetCurveImage(selectedCurve, Convert.ToInt32(((borders.X + borders.Width) - cols[4]) + (cols[4] - cols[3]) / 2), 90, Convert.ToInt32(g.DpiX));
                             g.DrawImage(curveImage, new Point(cols[4] - (cols[4] - cols[3]) / 2 - 5, y));
+                            curveImage.Dispose();
                             y += counterHeight + 5;
                             SizeF runningTimeTextSize = g.MeasureString(lbltotalRunningTime.Text, curveValFont, cols[1]-cols[0]);
                             g.DrawString(lbltotalRunningTime.Text, curveValFont, Brushes.Black, new RectangleF(new PointF((float)cols[0], (float)y), runningTimeTextSize));
@@ -341,6 +342,8 @@ namespace CompactPumpe {
                                 g.DrawLine(Pens.Black, new PointF((float)borders.X, (float)y), new PointF((float)(borders.X + borders.Width), (float)y));
                                 y += 10;
                             }
+                            curveFont.Dispose();
+                            curveValFont.Dispose();
                         }
                         Font pageFont = new Font("Arial", 9, System.Drawing.FontStyle.Bold);
                         SizeF pageSize = g.MeasureString((pageIndex).ToString(), pageFont);
@@ -351,7 +354,11 @@ namespace CompactPumpe {
                         // "report1.png", "report2.png". The test uses the state after drawing, so
                         // page one of a multi-page run is numbered because curves remain, and the
                         // last page because pageIndex is above zero.
-                        myImage.Save(sfd.FileName.Replace(".png", (currentRepCurve<repCurves.Count || pageIndex>0)?"" + (pageIndex+1).ToString()+".png":".png"), System.Drawing.Imaging.ImageFormat.Png);
+                        myImage.Save(Path.ChangeExtension(sfd.FileName, null) + ((currentRepCurve<repCurves.Count || pageIndex>0)?(pageIndex+1).ToString():"") + Path.GetExtension(sfd.FileName), System.Drawing.Imaging.ImageFormat.Png);
+                        g.Dispose();
+                        myImage.Dispose();
+                        titleFont.Dispose();
+                        pageFont.Dispose();
                         if (currentRepCurve < repCurves.Count) {
                             next = true;
                             pageIndex++;
