@@ -673,6 +673,8 @@ namespace CompactPumpe
 			 tsc.Click += new EventHandler(Print_Click);
 
 			 pdia.ShowDialog();
+			 pdia.Dispose();
+			 dia.Dispose();
 		 }
 
 		 private void Print_Click(object sender, EventArgs e)
@@ -693,8 +695,9 @@ namespace CompactPumpe
 			 g.DrawRectangle(Pens.Gray, e.MarginBounds);
 			 Font pHeaderFont = new Font("Arial", 14, FontStyle.Bold);
 			 SizeF nextHeight = g.MeasureString(ProtocolName, pHeaderFont);
-			 g.DrawString(ProtocolName, new Font("Arial", 14), Brushes.Black,
-				 new PointF((float)(e.MarginBounds.X), (float)(e.MarginBounds.Y)));
+			 using (Font pTitleFont = new Font("Arial", 14))
+				 g.DrawString(ProtocolName, pTitleFont, Brushes.Black,
+					 new PointF((float)(e.MarginBounds.X), (float)(e.MarginBounds.Y)));
 			 g.DrawLine(Pens.Black, e.MarginBounds.X, e.MarginBounds.Y + nextHeight.Height,
 				 e.MarginBounds.X + e.MarginBounds.Width, e.MarginBounds.Y + nextHeight.Height);
 			 int nextY = e.MarginBounds.Y + (int)nextHeight.Height + 20;
@@ -756,6 +759,9 @@ namespace CompactPumpe
 
 			 g.DrawString(lblComment.Text + " ", pBodyFont1,
 					 Brushes.Black, new PointF((float)(e.MarginBounds.X), (float)nextY));
+			 pHeaderFont.Dispose();
+			 pBodyFont.Dispose();
+			 pBodyFont1.Dispose();
 
 			 e.HasMorePages = false;
 		 }

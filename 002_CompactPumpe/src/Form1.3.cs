@@ -579,6 +579,7 @@ namespace CompactPumpe
                 // margin and is 90 units high. It is drawn at the printer's horizontal DPI.
                 Bitmap curveImage = GetCurveImage(dataCurve, Convert.ToInt32(e.MarginBounds.X + e.MarginBounds.Width - rowPosX[4] + (rowPosX[4] - rowPosX[3]) / 2), 90, Convert.ToInt32(formGraphics.DpiX));
                 formGraphics.DrawImage(curveImage, new Point(rowPosX[4] - ((rowPosX[4] - rowPosX[3]) / 2) - 5, textPosY));
+                curveImage.Dispose();
                 textPosY += headingHeight + 5;
 
                 SizeF timeLabelSize = formGraphics.MeasureString(lbltotalRunningTime.Text, subInfoFont, (rowPosX[1] - rowPosX[0]));
@@ -660,6 +661,10 @@ namespace CompactPumpe
             SizeF pageFontSize = formGraphics.MeasureString(pages.ToString(), versionFont);
             formGraphics.DrawLine(Pens.Black, new PointF(e.MarginBounds.X, e.MarginBounds.Y + e.MarginBounds.Height - pageFontSize.Height), new PointF(e.MarginBounds.X + e.MarginBounds.Width, e.MarginBounds.Y + e.MarginBounds.Height - pageFontSize.Height));
             formGraphics.DrawString((pages + 1).ToString(), versionFont, Brushes.Black, new PointF(e.MarginBounds.X + e.MarginBounds.Width - pageFontSize.Width, e.MarginBounds.Y + e.MarginBounds.Height - pageFontSize.Height));
+            titleFont.Dispose();
+            subTitleFont.Dispose();
+            subInfoFont.Dispose();
+            versionFont.Dispose();
 
             // HasMorePages makes the print engine call this handler again for the next page. Once
             // the last curve is drawn, pages and currentRepCurve go back to 0 so a later preview

@@ -387,7 +387,8 @@ namespace CompactPumpe {
                 g.Clear(Color.White);
                 Font titleFont = new Font("Arial", 14,System.Drawing.FontStyle.Bold);
                 SizeF titleSize = g.MeasureString(ProtocolName, titleFont);
-                g.DrawString(ProtocolName, new Font("Arial", 14), Brushes.Black, new PointF((float)borders.X, (float)borders.Y));
+                using (Font protocolFont = new Font("Arial", 14))
+                    g.DrawString(ProtocolName, protocolFont, Brushes.Black, new PointF((float)borders.X, (float)borders.Y));
                 g.DrawLine(Pens.Black, (float)borders.X, (float)borders.Y + titleSize.Height, (float)(borders.X + borders.Width), (float)(borders.Y) + titleSize.Height);
                 int y = borders.Y + (int)titleSize.Height + 20;
                 int center = borders.X + (borders.Width / 2) + 10;
@@ -425,6 +426,11 @@ namespace CompactPumpe {
                 g.DrawString(txtComment.Text, curveValFont, Brushes.Black, new RectangleF(new PointF((float)center, (float)y), new SizeF((float)(center - borders.X - 20), (float)(8 * heightText))));
                 g.DrawString(lblComment.Text + " ", curveValFont, Brushes.Black, new PointF((float)borders.X, (float)y));
                 myImage.Save(sfd.FileName, System.Drawing.Imaging.ImageFormat.Png);
+                g.Dispose();
+                myImage.Dispose();
+                titleFont.Dispose();
+                curveFont.Dispose();
+                curveValFont.Dispose();
             }
         }
 
@@ -432,7 +438,12 @@ namespace CompactPumpe {
             if(e.Button == MouseButtons.Right) {
                 OpenFileDialog openFile = new OpenFileDialog();
                 if (openFile.ShowDialog() == DialogResult.OK) {
-                    pictureBox1.Image = Image.FromFile(openFile.FileName);
+                    // A copy, so the chosen file is not kept open; the old logo is released.
+                    Image old = pictureBox1.Image;
+                    using (Image chosen = Image.FromFile(openFile.FileName))
+                        pictureBox1.Image = new Bitmap(chosen);
+                    if (old != null)
+                        old.Dispose();
                     // The old logo is deleted before saving, so the chosen image replaces it under
                     // CommonAppDataPath.
                     if (File.Exists(Path.Combine(Application.CommonAppDataPath, "logo.png"))) {

@@ -131,7 +131,9 @@ namespace CompactPumpe
             if (File.Exists(Path.Combine(Application.StartupPath, "logo.png")))
             {
                 Stream logostream = File.OpenRead(Path.Combine(Application.StartupPath, "logo.png"));
-                pictureBox1.Image = Image.FromStream(logostream);
+                // A copy, as an image read from a stream needs the stream for as long as it lives.
+                using (Image logo = Image.FromStream(logostream))
+                    pictureBox1.Image = new Bitmap(logo);
                 logostream.Close();
                 logostream.Dispose();
             }
