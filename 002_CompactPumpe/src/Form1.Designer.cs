@@ -919,7 +919,7 @@ namespace CompactPumpe
             // numDeriveHigh
             // 
             this.numDeriveHigh.Increment = new decimal(new int[] {
-                0,
+                1,
                 0,
                 0,
                 0});

@@ -699,7 +699,7 @@ namespace CompactPumpe
                 if (WriteQueue[0].set == CommandSet.OperatingCurveDay)
                 {
                     DateTime waitUntil = DateTime.Now.AddMilliseconds(100);
-                    while (waitUntil < DateTime.Now)
+                    while (DateTime.Now < waitUntil)
                     {
                         Application.DoEvents();
                     }
