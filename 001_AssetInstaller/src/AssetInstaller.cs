@@ -35,8 +35,8 @@ namespace AssetInstaller
 
 		private void ClearPath(string str)
 		{
-			// Errors are swallowed, so one failed delete skips the remaining deletes without
-			// stopping uninstall.
+			// Errors are swallowed without stopping uninstall; each delete has its own try, so one
+			// failed delete does not skip the others.
 			try
 			{
 				string targetDir = str;
@@ -44,11 +44,11 @@ namespace AssetInstaller
 				string manual2Path = Path.Combine(targetDir, "manual2.pdf");
 				string logoPath = Path.Combine(targetDir, "logo.png");
 				if (File.Exists(manual1Path))
-					File.Delete(manual1Path);
+					try { File.Delete(manual1Path); } catch { }
 				if (File.Exists(manual2Path))
-					File.Delete(manual2Path);
+					try { File.Delete(manual2Path); } catch { }
 				if (File.Exists(logoPath))
-					File.Delete(logoPath);
+					try { File.Delete(logoPath); } catch { }
 			}
 			catch
 			{
@@ -92,8 +92,8 @@ namespace AssetInstaller
 					{
 						try
 						{
-							System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(file);
-							bmp.Save(Path.Combine(targetDir, "logo.png"), System.Drawing.Imaging.ImageFormat.Png);
+							using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(file))
+								bmp.Save(Path.Combine(targetDir, "logo.png"), System.Drawing.Imaging.ImageFormat.Png);
 						}
 						catch
 						{
