@@ -354,7 +354,7 @@ namespace CompactPumpe
             this.englishToolStripMenuItem.Name = "englishToolStripMenuItem";
             this.englishToolStripMenuItem.Size = new System.Drawing.Size(141, 26);
             this.englishToolStripMenuItem.Text = "English";
-            this.englishToolStripMenuItem.Click += new System.EventHandler(this.germanToolStripMenuItem_Click);
+            this.englishToolStripMenuItem.Click += new System.EventHandler(this.englishToolStripMenuItem_Click);
             // 
             // francaisToolStripMenuItem
             // 
@@ -753,7 +753,7 @@ namespace CompactPumpe
             this.button1.Text = "button1";
             this.button1.UseVisualStyleBackColor = true;
             this.button1.Visible = false;
-            this.button1.Click += new System.EventHandler(this.button1_Click_1);
+            this.button1.Click += new System.EventHandler(this.button1_Click);
             // 
             // txtComment
             // 
@@ -814,7 +814,7 @@ namespace CompactPumpe
             this.btnReadValFile.TabIndex = 4;
             this.btnReadValFile.Text = "Read values from file";
             this.btnReadValFile.UseVisualStyleBackColor = true;
-            this.btnReadValFile.Click += new System.EventHandler(this.button4_Click);
+            this.btnReadValFile.Click += new System.EventHandler(this.btnReadValFile_Click);
             // 
             // btnSaveValFile
             // 
@@ -824,7 +824,7 @@ namespace CompactPumpe
             this.btnSaveValFile.TabIndex = 2;
             this.btnSaveValFile.Text = "Save values to file";
             this.btnSaveValFile.UseVisualStyleBackColor = true;
-            this.btnSaveValFile.Click += new System.EventHandler(this.button19_Click);
+            this.btnSaveValFile.Click += new System.EventHandler(this.btnSaveValFile_Click);
             // 
             // btnSaveVal
             // 
@@ -834,7 +834,7 @@ namespace CompactPumpe
             this.btnSaveVal.TabIndex = 1;
             this.btnSaveVal.Text = "Save values to device";
             this.btnSaveVal.UseVisualStyleBackColor = true;
-            this.btnSaveVal.Click += new System.EventHandler(this.button18_Click);
+            this.btnSaveVal.Click += new System.EventHandler(this.btnSaveVal_Click);
             // 
             // btnReadVal
             // 
@@ -844,7 +844,7 @@ namespace CompactPumpe
             this.btnReadVal.TabIndex = 0;
             this.btnReadVal.Text = "Read values from device";
             this.btnReadVal.UseVisualStyleBackColor = true;
-            this.btnReadVal.Click += new System.EventHandler(this.button17_Click);
+            this.btnReadVal.Click += new System.EventHandler(this.btnReadVal_Click);
             // 
             // pnlSingleParam
             // 
@@ -1527,7 +1527,7 @@ namespace CompactPumpe
             this.btnSetGuarantee.TabIndex = 2;
             this.btnSetGuarantee.Text = "Set guarantee";
             this.btnSetGuarantee.UseVisualStyleBackColor = true;
-            this.btnSetGuarantee.Click += new System.EventHandler(this.button12_Click);
+            this.btnSetGuarantee.Click += new System.EventHandler(this.btnSetGuarantee_Click);
             // 
             // btnResetGuarantee
             // 
@@ -1702,7 +1702,7 @@ namespace CompactPumpe
             this.btnServiceCounter.TabIndex = 13;
             this.btnServiceCounter.Text = "Set service counter";
             this.btnServiceCounter.UseVisualStyleBackColor = true;
-            this.btnServiceCounter.Click += new System.EventHandler(this.button8_Click);
+            this.btnServiceCounter.Click += new System.EventHandler(this.btnServiceCounter_Click);
             // 
             // txtSystemDate2
             // 
@@ -1727,7 +1727,7 @@ namespace CompactPumpe
             this.btnDateTime.TabIndex = 10;
             this.btnDateTime.Text = "Set date and time";
             this.btnDateTime.UseVisualStyleBackColor = true;
-            this.btnDateTime.Click += new System.EventHandler(this.button1_Click);
+            this.btnDateTime.Click += new System.EventHandler(this.btnAdjustDate_Click);
             // 
             // txtFirmware
             // 
@@ -1977,7 +1977,7 @@ namespace CompactPumpe
             this.btnAdjustDate.TabIndex = 18;
             this.btnAdjustDate.Text = "Adjust Date";
             this.btnAdjustDate.UseVisualStyleBackColor = true;
-            this.btnAdjustDate.Click += new System.EventHandler(this.button1_Click);
+            this.btnAdjustDate.Click += new System.EventHandler(this.btnAdjustDate_Click);
             // 
             // txtBatteryVolt
             // 
@@ -2230,7 +2230,7 @@ namespace CompactPumpe
             this.pictureBox2.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.pictureBox2.TabIndex = 0;
             this.pictureBox2.TabStop = false;
-            this.pictureBox2.Click += new System.EventHandler(this.germanToolStripMenuItem_Click);
+            this.pictureBox2.Click += new System.EventHandler(this.englishToolStripMenuItem_Click);
             // 
             // Form1
             // 

@@ -398,7 +398,7 @@ namespace CompactPumpe
 		 }
 
 	// Datum und Uhr aktualisieren
-		private void button1_Click(object sender, EventArgs e)
+		private void btnAdjustDate_Click(object sender, EventArgs e)
 		{
 			DateTime dt;
 			byte[] param;
@@ -538,17 +538,17 @@ namespace CompactPumpe
 			}
 		}
 
-		 private void button17_Click(object sender, EventArgs e)
+		 private void btnReadVal_Click(object sender, EventArgs e)
 		{
 			RequestParameterData();
 		}
 
-		private void button18_Click(object sender, EventArgs e)
+		private void btnSaveVal_Click(object sender, EventArgs e)
 		{
 			WriteParameterData();
 		}
 
-		 private void button19_Click(object sender, EventArgs e)
+		 private void btnSaveValFile_Click(object sender, EventArgs e)
 		{
 			if (xmlSafeDialog.ShowDialog() == DialogResult.OK)
 			{
@@ -586,7 +586,7 @@ namespace CompactPumpe
 
 		}
 
-		 private void button4_Click(object sender, EventArgs e)
+		 private void btnReadValFile_Click(object sender, EventArgs e)
 		 {
 			 if (xmlOpenDialog.ShowDialog() == DialogResult.OK)
 			 {

@@ -53,7 +53,7 @@ namespace CompactPumpe
         {
         }
 
-        private void button12_Click(object sender, EventArgs e)
+        private void btnSetGuarantee_Click(object sender, EventArgs e)
         {
             // The service start date is sent as three separate frames: day, month, then year. The
             // year is sent as a short because it does not fit in a byte.
@@ -101,7 +101,7 @@ namespace CompactPumpe
             StartRequestQueue();
         }
 
-        private void button8_Click(object sender, EventArgs e)
+        private void btnServiceCounter_Click(object sender, EventArgs e)
         {
             // The counter is sent as an Int32 parsed from the text box. A non-numeric entry throws
             // here before anything is sent. The curve calendar marks and the curve list are then
@@ -115,7 +115,7 @@ namespace CompactPumpe
         {
         }
 
-        private void germanToolStripMenuItem_Click(object sender, EventArgs e)
+        private void englishToolStripMenuItem_Click(object sender, EventArgs e)
         {
             SelectLanguage("en");
 
@@ -385,7 +385,7 @@ namespace CompactPumpe
             Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-ES");
         }
 
-        private void button1_Click_1(object sender, EventArgs e)
+        private void button1_Click(object sender, EventArgs e)
         {
             DataCurve dataCurve = new DataCurve();
             // This builds a synthetic curve from the pressure limit fields and shows it without
