@@ -137,15 +137,15 @@ namespace CompactPumpe
 			// The filled bands stack: each fill goes down to the axis, so they must be added top
 			// to bottom, the later (lower) ones painting over the earlier. Reordering these calls
 			// changes which colour is visible.
-			LineItem myCurve = zedGraphControl1.GraphPane.AddCurve("redmax",
+			LineItem redMax = zedGraphControl1.GraphPane.AddCurve("redmax",
 						 lstRedTop, System.Drawing.Color.Black, SymbolType.None);
-			LineItem redlow = zedGraphControl1.GraphPane.AddCurve("green",
+			LineItem green = zedGraphControl1.GraphPane.AddCurve("green",
 						  lstGreen, System.Drawing.Color.Black, SymbolType.None);
-			LineItem redlower = zedGraphControl1.GraphPane.AddCurve("yellow",
+			LineItem yellow = zedGraphControl1.GraphPane.AddCurve("yellow",
 						 lstYellow, System.Drawing.Color.Black, SymbolType.None);
-			LineItem redhigh = zedGraphControl1.GraphPane.AddCurve("redmin",
+			LineItem redMin = zedGraphControl1.GraphPane.AddCurve("redmin",
 						  lstRed, Color.Black, SymbolType.None);
-			LineItem whitey = zedGraphControl1.GraphPane.AddCurve("white",
+			LineItem white = zedGraphControl1.GraphPane.AddCurve("white",
 						  lstWhite, System.Drawing.Color.Black, SymbolType.None);
 
 
@@ -154,11 +154,11 @@ namespace CompactPumpe
 			// The x axis ends at the curve's last point, so the bands running to twice its length
 			// do not widen it.
 			zedGraphControl1.GraphPane.XAxis.Scale.Max = dx + 0.001;
-			myCurve.Line.Fill = new Fill(new SolidBrush(Color.FromArgb(0xff, Color.Red)));
-			redhigh.Line.Fill = new Fill(new SolidBrush(Color.FromArgb(0xff, Color.Red)));
-			redlow.Line.Fill = new Fill(new SolidBrush(Color.FromArgb(0xff, Color.Green)));
-			redlower.Line.Fill = new Fill(new SolidBrush(Color.FromArgb(0xff, Color.Yellow)));
-			whitey.Line.Fill = new Fill(new SolidBrush(Color.White));
+			redMax.Line.Fill = new Fill(new SolidBrush(Color.FromArgb(0xff, Color.Red)));
+			redMin.Line.Fill = new Fill(new SolidBrush(Color.FromArgb(0xff, Color.Red)));
+			green.Line.Fill = new Fill(new SolidBrush(Color.FromArgb(0xff, Color.Green)));
+			yellow.Line.Fill = new Fill(new SolidBrush(Color.FromArgb(0xff, Color.Yellow)));
+			white.Line.Fill = new Fill(new SolidBrush(Color.White));
 
 			// Added after the bands so it is drawn on top of the fills.
 			LineItem curv = zedGraphControl1.GraphPane.AddCurve("Curve",
@@ -499,8 +499,8 @@ namespace CompactPumpe
 		        lblStatus.Text = hintStartingFirmwareUpdate;
 		    }
 		    // A return value of zero means success; any other value is shown as an error code.
-		    int forceOTA = TransmitProgramm(callback, (string) update);
-		    if (forceOTA == 0)
+		    int result = TransmitProgramm(callback, (string) update);
+		    if (result == 0)
 		    {
 		        if (InvokeRequired)
 		        {
@@ -513,7 +513,7 @@ namespace CompactPumpe
 		        }
 		    }
 		    else
-		        MessageBox.Show(hintErrorFirmwareUpdate + forceOTA);
+		        MessageBox.Show(hintErrorFirmwareUpdate + result);
 		}
 
 		private void btnFWUpdate_Click(object sender, EventArgs e)
@@ -641,36 +641,36 @@ namespace CompactPumpe
 
 			 // Finds the preview's own toolbar by name and swaps its print button for one that
 			 // first opens the printer dialog.
-			 ToolStrip tt = new ToolStrip();
-			 tt.Name = "wrongToolStrip";
+			 ToolStrip toolStrip = new ToolStrip();
+			 toolStrip.Name = "wrongToolStrip";
 			 foreach (Control c in pdia.Controls)
 			 {
 				 if (c.Name.Equals("toolStrip1"))
 				 {
-					 tt = c as ToolStrip;
+					 toolStrip = c as ToolStrip;
 					 break;
 				 }
 			 }
 
-			 ToolStripButton tsb = new ToolStripButton();
+			 ToolStripButton toolStripButton = new ToolStripButton();
 
-			 foreach (ToolStripItem c in tt.Items)
+			 foreach (ToolStripItem c in toolStrip.Items)
 			 {
 				 if (c.Name.Equals("printToolStripButton"))
-					 tsb = c as ToolStripButton;
+					 toolStripButton = c as ToolStripButton;
 			 }
 
 			 // Removing a dummy button that was never added does nothing if the real one is not
 			 // found.
-			 tt.Items.Remove(tsb);
+			 toolStrip.Items.Remove(toolStripButton);
 
-			 ToolStripButton tsc = new ToolStripButton();
-			 tsc.ImageIndex = tsb.ImageIndex;
-			 tsc.Visible = true;
-			 tt.Items.Insert(0, tsc);
+			 ToolStripButton newButtonPrint = new ToolStripButton();
+			 newButtonPrint.ImageIndex = toolStripButton.ImageIndex;
+			 newButtonPrint.Visible = true;
+			 toolStrip.Items.Insert(0, newButtonPrint);
 			 // A preview without that toolbar (Mono's) shows the new strip and button instead.
-			 if (tt.Parent == null) { tsc.Text = "Print"; pdia.Controls.Add(tt); }
-			 tsc.Click += new EventHandler(Print_Click);
+			 if (toolStrip.Parent == null) { newButtonPrint.Text = "Print"; pdia.Controls.Add(toolStrip); }
+			 newButtonPrint.Click += new EventHandler(Print_Click);
 
 			 pdia.ShowDialog();
 			 pdia.Dispose();
@@ -704,13 +704,13 @@ namespace CompactPumpe
 			 int nextX = e.MarginBounds.X + e.MarginBounds.Width / 2 + 10;
 			 Font pBodyFont = new Font("Arial", 12, FontStyle.Bold);
 			 // Line height of the body font is used as the vertical step.
-			 int widthText = (int)g.MeasureString("Date:", pBodyFont).Height;
+			 int lineHeight = (int)g.MeasureString("Date:", pBodyFont).Height;
 			 g.DrawString(lblDate2.Text + " " + txtCurveDate.Text, pBodyFont,
 					 Brushes.Black, new PointF((float)nextX, (float)nextY));
 
 			 g.DrawString(lblSerialNumber2.Text + " " + txtSerial.Text, pBodyFont,
 					 Brushes.Black, new PointF((float)(e.MarginBounds.X), (float)nextY));
-			 nextY += widthText + 20;
+			 nextY += lineHeight + 20;
 			 //grafik
 			 Bitmap img = zedGraphControl1.GraphPane.GetImage(e.MarginBounds.Width - 30, e.MarginBounds.Height / 3, g.DpiX);
 			 g.DrawImage(img, e.MarginBounds.X + 1, nextY);
@@ -719,30 +719,30 @@ namespace CompactPumpe
 			 g.DrawString(ProtocolStatusInformation, pBodyFont,
 					 Brushes.Black, new PointF((float)(e.MarginBounds.X), (float)nextY));
 			 Font pBodyFont1 = new Font("Arial", 12);
-			 nextY = nextY + widthText + 20;
+			 nextY = nextY + lineHeight + 20;
 			 g.DrawString(lblCounter.Text + " " + Convert.ToString(lstPressungen.SelectedItem), pBodyFont1,
 					 Brushes.Black, new PointF((float)(e.MarginBounds.X), (float)nextY));
-			 nextY = nextY + widthText + 20;
+			 nextY = nextY + lineHeight + 20;
 			 g.DrawString(lblPerssure.Text + " " + txtCurvePressure.Text, pBodyFont1,
 					 Brushes.Black, new PointF((float)(nextX), (float)nextY));
 			 g.DrawString(lbltotalRunningTime.Text + " " + txtCurveRunningTime.Text, pBodyFont1,
 					 Brushes.Black, new PointF((float)(e.MarginBounds.X), (float)nextY));
-			 nextY = nextY + widthText + 20;
+			 nextY = nextY + lineHeight + 20;
 			 g.DrawString(lblMaxPerssure.Text + " " + txtCurveMaxPressure.Text, pBodyFont1,
 					 Brushes.Black, new PointF((float)(nextX), (float)nextY));
 			 g.DrawString(lblBatteryVoltage2.Text + " " + txtCurveBatVoltage.Text, pBodyFont1,
 					 Brushes.Black, new PointF((float)(e.MarginBounds.X), (float)nextY));
-			 nextY = nextY + widthText + 20;
+			 nextY = nextY + lineHeight + 20;
 			 g.DrawString("", pBodyFont1,
 					 Brushes.Black, new PointF((float)(nextX), (float)nextY));
 			 g.DrawString(lblChipTemperature2.Text + " " + txtCurveChipTemp.Text, pBodyFont1,
 					 Brushes.Black, new PointF((float)(e.MarginBounds.X), (float)nextY));
-			 nextY = nextY + widthText + 20;
+			 nextY = nextY + lineHeight + 20;
 			 g.DrawString(txtCurveError.Text, pBodyFont1,
 					 Brushes.Black, new PointF((float)(nextX), (float)nextY));
 			 g.DrawString(lblError2.Text + " ", pBodyFont1,
 					 Brushes.Black, new PointF((float)(e.MarginBounds.X), (float)nextY));
-			 nextY = nextY + widthText + 20;
+			 nextY = nextY + lineHeight + 20;
 			 g.DrawString(txtCurveWarning.Text, pBodyFont1,
 					 Brushes.Black, new PointF((float)(nextX), (float)nextY));
 			 g.DrawString(lblWarning2.Text + " ", pBodyFont1,
@@ -751,10 +751,10 @@ namespace CompactPumpe
 			 // Everything fits on one page, so no further page is requested.
 			 e.HasMorePages = false;
 
-			 nextY = nextY + widthText + 20;
+			 nextY = nextY + lineHeight + 20;
 
 			 g.DrawString(txtComment.Text, pBodyFont1,
-					 Brushes.Black, new RectangleF(new PointF((float)nextX, (float)nextY), new SizeF((float)(nextX - e.MarginBounds.X - 20), (float)(widthText * 8))));
+					 Brushes.Black, new RectangleF(new PointF((float)nextX, (float)nextY), new SizeF((float)(nextX - e.MarginBounds.X - 20), (float)(lineHeight * 8))));
 
 
 			 g.DrawString(lblComment.Text + " ", pBodyFont1,

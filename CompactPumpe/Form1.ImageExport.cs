@@ -21,20 +21,20 @@ namespace CompactPumpe {
         public static int DevProduct = 0x5750;
 
         private Bitmap GetCurveImage(DataCurve msg, int width, int height, int dpi) {
-            ZedGraphControl a = new ZedGraphControl();
-            int maximum = 0;
-            int wIndex = 0;
+            ZedGraphControl graph = new ZedGraphControl();
+            int peak = 0;
+            int peakIndex = 0;
             // Scans from the last sample down to index 1 for the highest value; index 0 is never
             // compared, and with strict ">" the highest index wins on ties. If no sample exceeds
-            // zero, wIndex stays 0 and only the first sample is plotted.
+            // zero, peakIndex stays 0 and only the first sample is plotted.
             for(var r = msg.Data.Length-1;r>0;r--) {
-                if(msg.Data[r]>maximum) {
-                    maximum = msg.Data[r];
-                    wIndex = r;
+                if(msg.Data[r]>peak) {
+                    peak = msg.Data[r];
+                    peakIndex = r;
                 }
             }
-            a.GraphPane.CurveList.Clear();
-            PointPairList pPower = new PointPairList();
+            graph.GraphPane.CurveList.Clear();
+            PointPairList pRedMin = new PointPairList();
             PointPairList pRedMax = new PointPairList();
             PointPairList pYellow = new PointPairList();
             PointPairList pGreen = new PointPairList();
@@ -44,20 +44,20 @@ namespace CompactPumpe {
             pCur.Add(new PointPair(0, 0));
             // The tolerance band is DesiredPressure minus or plus the low and high derive
             // percentages. Example: 200 with 10% and 15% gives 180 and 230.
-            decimal minimum = (decimal)msg.DesiredPressure - (decimal)msg.DesiredPressure * numDeriveLow.Value / 100;
-            decimal maximum2 = (decimal)msg.DesiredPressure + (decimal)msg.DesiredPressure * numDeriveHigh.Value / 100;
+            decimal low = (decimal)msg.DesiredPressure - (decimal)msg.DesiredPressure * numDeriveLow.Value / 100;
+            decimal high = (decimal)msg.DesiredPressure + (decimal)msg.DesiredPressure * numDeriveHigh.Value / 100;
             // Chart top is the larger of the plotted (doubled) peak and the upper band, plus 10.
-            double hMax = maximum * 2 > Convert.ToDouble(maximum2) ? maximum * 2 + 10 : Convert.ToDouble(maximum2) + 10;
-            double desPressHalf = msg.DesiredPressure * 0.4;
-            pPower.Add(0, Convert.ToDouble(minimum));
+            double hMax = peak * 2 > Convert.ToDouble(high) ? peak * 2 + 10 : Convert.ToDouble(high) + 10;
+            double whiteTop = msg.DesiredPressure * 0.4;
+            pRedMin.Add(0, Convert.ToDouble(low));
             pRedMax.Add(0, hMax);
-            pGreen.Add(0, Convert.ToDouble(maximum2));
+            pGreen.Add(0, Convert.ToDouble(high));
             pYellow.Add(0, Convert.ToDouble(msg.DesiredPressure));
-            pWhite.Add(0, desPressHalf);
+            pWhite.Add(0, whiteTop);
             // Samples are plotted only up to the peak, 50 x-units apart, starting at
             // StartCount*50. Each stored value is doubled, so a sample of 60 plots at 120. After
             // the peak the curve jumps to MaxPressure and drops to zero one unit later.
-            for (int i = 0; i <= wIndex; i++) {
+            for (int i = 0; i <= peakIndex; i++) {
                 pCur.Add(new PointPair(xDiff, msg.Data[i] * 2));
                 xDiff += 50;
             }
@@ -65,43 +65,42 @@ namespace CompactPumpe {
             pCur.Add(new PointPair(xDiff + 1, 0));
             // Band lines extend to twice the curve's end x so the filled zones reach past the
             // curve.
-            pPower.Add(xDiff * 2, Convert.ToDouble(minimum));
+            pRedMin.Add(xDiff * 2, Convert.ToDouble(low));
             pRedMax.Add(xDiff * 2, hMax);
-            pGreen.Add(xDiff * 2, Convert.ToDouble(maximum2));
+            pGreen.Add(xDiff * 2, Convert.ToDouble(high));
             pYellow.Add(xDiff * 2, Convert.ToDouble(msg.DesiredPressure));
-            pWhite.Add(xDiff * 2, desPressHalf);
-            LineItem tempRed = null, tempPower = null, tempGreen = null, tempYellow = null, tempWhite = null;
+            pWhite.Add(xDiff * 2, whiteTop);
             // Filled curves paint down to the axis, so order matters: later curves cover earlier
             // ones. The top red zone goes first, then green, yellow, lower red and white, leaving
             // stacked colour bands.
-            tempRed = a.GraphPane.AddCurve("redmax", pRedMax, Color.Black, SymbolType.None);
-            tempGreen = a.GraphPane.AddCurve("green", pGreen, Color.Black, SymbolType.None);
-            tempYellow = a.GraphPane.AddCurve("yellow", pYellow, Color.Black, SymbolType.None);
-            tempPower = a.GraphPane.AddCurve("redmin", pPower, Color.Black, SymbolType.None);
-            tempWhite = a.GraphPane.AddCurve("white", pWhite, Color.Black, SymbolType.None);
+            LineItem tempRedMax = graph.GraphPane.AddCurve("redmax", pRedMax, Color.Black, SymbolType.None);
+            LineItem tempGreen = graph.GraphPane.AddCurve("green", pGreen, Color.Black, SymbolType.None);
+            LineItem tempYellow = graph.GraphPane.AddCurve("yellow", pYellow, Color.Black, SymbolType.None);
+            LineItem tempRedMin = graph.GraphPane.AddCurve("redmin", pRedMin, Color.Black, SymbolType.None);
+            LineItem tempWhite = graph.GraphPane.AddCurve("white", pWhite, Color.Black, SymbolType.None);
             // The x scale ends at the curve's last point so AxisChange fits the x axis to the
             // measured curve, not the doubled band width.
-            a.GraphPane.XAxis.Scale.Max = xDiff + 1;
-            tempRed.Line.Fill = new Fill(new SolidBrush(Color.FromArgb(255, Color.Red)));
-            tempPower.Line.Fill = new Fill(new SolidBrush(Color.FromArgb(255, Color.Red)));
+            graph.GraphPane.XAxis.Scale.Max = xDiff + 1;
+            tempRedMax.Line.Fill = new Fill(new SolidBrush(Color.FromArgb(255, Color.Red)));
+            tempRedMin.Line.Fill = new Fill(new SolidBrush(Color.FromArgb(255, Color.Red)));
             tempGreen.Line.Fill = new Fill(new SolidBrush(Color.FromArgb(255, Color.Green)));
             tempYellow.Line.Fill = new Fill(new SolidBrush(Color.FromArgb(255, Color.Yellow)));
             tempWhite.Line.Fill = new Fill(new SolidBrush(Color.White));
-            LineItem tempLine = a.GraphPane.AddCurve("Curve", pCur, Color.Black, SymbolType.None);
+            LineItem tempLine = graph.GraphPane.AddCurve("Curve", pCur, Color.Black, SymbolType.None);
             tempLine.Line.Color = Color.Blue;
             tempLine.Line.Width = 2.0F;
-            a.GraphPane.Title.IsVisible = false;
-            a.GraphPane.Legend.IsVisible = false;
+            graph.GraphPane.Title.IsVisible = false;
+            graph.GraphPane.Legend.IsVisible = false;
             // ZedGraph draws the first curve on top; reversed, the bands stack as added above and
             // the curve lies over them.
-            a.GraphPane.CurveList.Reverse();
-            a.AxisChange();
-            a.Location = new System.Drawing.Point(10, 19);
-            a.Size = new System.Drawing.Size(680, 187);
-            a.Invalidate();
-            Bitmap graphics = a.GraphPane.GetImage(width, height, dpi);
-            a.Dispose();
-            return graphics; 
+            graph.GraphPane.CurveList.Reverse();
+            graph.AxisChange();
+            graph.Location = new System.Drawing.Point(10, 19);
+            graph.Size = new System.Drawing.Size(680, 187);
+            graph.Invalidate();
+            Bitmap image = graph.GraphPane.GetImage(width, height, dpi);
+            graph.Dispose();
+            return image; 
         }
 
         private delegate void OnDataRecieved(object sender, DataRecievedEventArgs args);
@@ -230,8 +229,7 @@ namespace CompactPumpe {
             printDialog = new Form2();
             printDialog.Owner = this;
             printDialog.init();
-            DialogResult result = printDialog.ShowDialog(this);
-            if (result == DialogResult.OK) {
+            if (printDialog.ShowDialog(this) == DialogResult.OK) {
                 // Sorted so curve ids and report order ascend. repCurveIds points at this same
                 // list and is cleared at the end.
                 printDialog.selectedCurves.Sort();
@@ -242,15 +240,14 @@ namespace CompactPumpe {
                     int pageIndex = 0;
                     repCurveIds = printDialog.selectedCurves;
                     foreach(int curveId in printDialog.selectedCurves) {
-                        int i = Convert.ToInt32(curveId);
                         // The curve request is 6 bytes: the 4-byte curve id in machine byte order
                         // (little-endian on Windows), then a 2-byte sub-index of 0.
-                        byte[] index = new byte[6];
-                        byte[] tempIndex = BitConverter.GetBytes(i);
-                        byte[] subIndex = BitConverter.GetBytes(0);
-                        Array.Copy(tempIndex, index, 4);
-                        Array.Copy(subIndex, 0, index, 4, 2);
-                        WriteQueue.Add(new WriteValue(CommandSet.OperatingCurve, index,false));
+                        byte[] request = new byte[6];
+                        byte[] idBytes = BitConverter.GetBytes(curveId);
+                        byte[] partBytes = BitConverter.GetBytes(0);
+                        Array.Copy(idBytes, request, 4);
+                        Array.Copy(partBytes, 0, request, 4, 2);
+                        WriteQueue.Add(new WriteValue(CommandSet.OperatingCurve, request,false));
                     }                    
                     currentRecvRepCurve = 0;
                     StartWriteQueue();                    

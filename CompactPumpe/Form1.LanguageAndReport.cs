@@ -20,10 +20,10 @@ namespace CompactPumpe
             // This short delay runs on the calling worker thread before the header request is
             // sent.
             Thread.Sleep(100);
-            DateTime choosenDate = (DateTime)o;
+            DateTime chosenDate = (DateTime)o;
 			// The year is sent as an offset from 2000 so it fits in one byte. Example: 2024-03-05
 			// is sent as {24, 3, 5}. Convert.ToByte throws for years before 2000 or after 2255.
-			this.comm.SendFrame(CommandSet.OperatingCurveHeaderInformations, true, new byte[] { Convert.ToByte(choosenDate.Year - 2000), Convert.ToByte(choosenDate.Month), Convert.ToByte(choosenDate.Day) });
+			this.comm.SendFrame(CommandSet.OperatingCurveHeaderInformations, true, new byte[] { Convert.ToByte(chosenDate.Year - 2000), Convert.ToByte(chosenDate.Month), Convert.ToByte(chosenDate.Day) });
         }
 
         private void lstPressungen_SelectedIndexChanged(object sender, EventArgs e)
@@ -32,15 +32,14 @@ namespace CompactPumpe
             {
                 // Convert.ToInt32 throws on a non-numeric item, and then the catch shows an error
                 // box instead of sending a request.
-                int Index = Convert.ToInt32(lstPressungen.SelectedItem);
-                // The request payload is 6 bytes: the curve index as 4 little-endian bytes,
-                // followed by a 2-byte count that is always 0. Example: index 460 gives CC 01 00
-                // 00 00 00.
+                int curveId = Convert.ToInt32(lstPressungen.SelectedItem);
+                // The request payload is 6 bytes: the curve id as 4 little-endian bytes,
+                // followed by the 2-byte part number 0. Example: id 460 gives CC 01 00 00 00 00.
                 byte[] daten = new byte[6];
-                byte[] titel_bytes = BitConverter.GetBytes(Index);
-                byte[] count_bytes = BitConverter.GetBytes(0);
-                Array.Copy(titel_bytes, 0, daten, 0, 4);
-                Array.Copy(count_bytes, 0, daten, 4, 2);
+                byte[] idBytes = BitConverter.GetBytes(curveId);
+                byte[] partBytes = BitConverter.GetBytes(0);
+                Array.Copy(idBytes, 0, daten, 0, 4);
+                Array.Copy(partBytes, 0, daten, 4, 2);
                 comm.SendFrame(CommandSet.OperatingCurve, false, daten);
             }
             catch (Exception)
@@ -452,14 +451,13 @@ namespace CompactPumpe
                 repCurveIds = printDialog.selectedCurves;
                 foreach (int curveId in printDialog.selectedCurves)
                 {
-                    int Index = Convert.ToInt32(curveId);
                     // This uses the same 6-byte layout as a single-curve request: a 4-byte curve
-                    // id followed by a 2-byte count of 0.
+                    // id followed by the 2-byte part number 0.
                     byte[] daten = new byte[6];
-                    byte[] titel_bytes = BitConverter.GetBytes(Index);
-                    byte[] count_bytes = BitConverter.GetBytes(0);
-                    Array.Copy(titel_bytes, 0, daten, 0, 4);
-                    Array.Copy(count_bytes, 0, daten, 4, 2);
+                    byte[] idBytes = BitConverter.GetBytes(curveId);
+                    byte[] partBytes = BitConverter.GetBytes(0);
+                    Array.Copy(idBytes, 0, daten, 0, 4);
+                    Array.Copy(partBytes, 0, daten, 4, 2);
 
                     WriteQueue.Add(new WriteValue(CommandSet.OperatingCurve, daten, false));
                 }
@@ -587,11 +585,11 @@ namespace CompactPumpe
                 TimeSpan operatingHours = TimeSpan.FromSeconds(dataCurve.OperatingHours);
                 formGraphics.DrawString(PrintTime(operatingHours), subInfoFont, Brushes.Black, new PointF(rowPosX[1], textPosY));
 
-                SizeF preasureLabelSize = formGraphics.MeasureString(lblPerssure.Text, subInfoFont, rowPosX[3] - rowPosX[2] + 30);
-                formGraphics.DrawString(lblPerssure.Text, subInfoFont, Brushes.Black, new RectangleF(new PointF(rowPosX[2] - 30, textPosY), preasureLabelSize));
+                SizeF pressureLabelSize = formGraphics.MeasureString(lblPerssure.Text, subInfoFont, rowPosX[3] - rowPosX[2] + 30);
+                formGraphics.DrawString(lblPerssure.Text, subInfoFont, Brushes.Black, new RectangleF(new PointF(rowPosX[2] - 30, textPosY), pressureLabelSize));
                 formGraphics.DrawString(dataCurve.DesiredPressure.ToString(), subInfoFont, Brushes.Black, new PointF(rowPosX[3], textPosY));
 
-                textPosY += (int)(timeLabelSize.Height > preasureLabelSize.Height ? timeLabelSize.Height : preasureLabelSize.Height) + 5;
+                textPosY += (int)(timeLabelSize.Height > pressureLabelSize.Height ? timeLabelSize.Height : pressureLabelSize.Height) + 5;
 
                 SizeF timeLabelSize2 = formGraphics.MeasureString(lblBatteryVolt.Text, subInfoFont, (rowPosX[1] - rowPosX[0]));
                 formGraphics.DrawString(lblBatteryVolt.Text, subInfoFont, Brushes.Black, new RectangleF(new PointF(rowPosX[0], textPosY), timeLabelSize2));
@@ -599,11 +597,11 @@ namespace CompactPumpe
                 // the decimal separator of the current culture.
                 formGraphics.DrawString(((double)(dataCurve.BatteryVoltage) / 10).ToString(), subInfoFont, Brushes.Black, new PointF(rowPosX[1], textPosY));
 
-                SizeF preasureLabelSize2 = formGraphics.MeasureString(lblMaxPerssure.Text, subInfoFont, rowPosX[3] - rowPosX[2] + 30);
-                formGraphics.DrawString(lblMaxPerssure.Text, subInfoFont, Brushes.Black, new RectangleF(new PointF(rowPosX[2] - 30, textPosY), preasureLabelSize2));
+                SizeF pressureLabelSize2 = formGraphics.MeasureString(lblMaxPerssure.Text, subInfoFont, rowPosX[3] - rowPosX[2] + 30);
+                formGraphics.DrawString(lblMaxPerssure.Text, subInfoFont, Brushes.Black, new RectangleF(new PointF(rowPosX[2] - 30, textPosY), pressureLabelSize2));
                 formGraphics.DrawString(dataCurve.MaxPressure.ToString(), subInfoFont, Brushes.Black, new PointF(rowPosX[3], textPosY));
 
-                textPosY += (int)(timeLabelSize2.Height > preasureLabelSize2.Height ? timeLabelSize2.Height : preasureLabelSize2.Height) + 5;
+                textPosY += (int)(timeLabelSize2.Height > pressureLabelSize2.Height ? timeLabelSize2.Height : pressureLabelSize2.Height) + 5;
 
                 string warn = "";
                 // The top three bits of Warnings (value >> 13) select the warning group and the
@@ -622,8 +620,8 @@ namespace CompactPumpe
                         warn = (dataCurve.Warnings & 0x1FFF) != 0 ? "Akku" : "";
                         break;
                 }
-                System.Drawing.SizeF uwarnLabelSize = formGraphics.MeasureString(warn, subTitleFont, rowPosX[2] - rowPosX[0] - 40);
-                formGraphics.DrawString(warn, subTitleFont, Brushes.Orange, new RectangleF(new PointF(rowPosX[0], textPosY), uwarnLabelSize));
+                System.Drawing.SizeF warnLabelSize = formGraphics.MeasureString(warn, subTitleFont, rowPosX[2] - rowPosX[0] - 40);
+                formGraphics.DrawString(warn, subTitleFont, Brushes.Orange, new RectangleF(new PointF(rowPosX[0], textPosY), warnLabelSize));
 
                 string error = "";
                 // Errors uses the same split: group 1 holds battery flags, 2 holds hardware flags
@@ -641,12 +639,12 @@ namespace CompactPumpe
                         error = GetErrors((SystemErrors)(dataCurve.Errors & 0x1FFF), (AkkuErrors)0, (HardwareErrors)0);
                         break;
                 }
-                System.Drawing.SizeF uerrorLabelSize = formGraphics.MeasureString(error, subTitleFont, rowPosX[4] - ((rowPosX[4] - rowPosX[3]) / 2) - 5 - (rowPosX[2] - 30));
-                formGraphics.DrawString(error, subTitleFont, Brushes.Red, new RectangleF(new PointF(rowPosX[2] - 30, textPosY), uerrorLabelSize));
+                System.Drawing.SizeF errorLabelSize = formGraphics.MeasureString(error, subTitleFont, rowPosX[4] - ((rowPosX[4] - rowPosX[3]) / 2) - 5 - (rowPosX[2] - 30));
+                formGraphics.DrawString(error, subTitleFont, Brushes.Red, new RectangleF(new PointF(rowPosX[2] - 30, textPosY), errorLabelSize));
                 currentRepCurve++;
 
 
-                textPosY += (int)(uwarnLabelSize.Height > uerrorLabelSize.Height ? uwarnLabelSize.Height : uerrorLabelSize.Height) + 5;
+                textPosY += (int)(warnLabelSize.Height > errorLabelSize.Height ? warnLabelSize.Height : errorLabelSize.Height) + 5;
                 if (currentRepCurve < repCurves.Count)
                 {
                     if (textPosY + rowHeight + 10 < e.MarginBounds.Y + e.MarginBounds.Height - 20)
@@ -657,14 +655,14 @@ namespace CompactPumpe
                 }
             }
 
-            Font versionFont = new Font("Arial", 9, FontStyle.Bold);
-            SizeF pageFontSize = formGraphics.MeasureString(pages.ToString(), versionFont);
+            Font pageFont = new Font("Arial", 9, FontStyle.Bold);
+            SizeF pageFontSize = formGraphics.MeasureString(pages.ToString(), pageFont);
             formGraphics.DrawLine(Pens.Black, new PointF(e.MarginBounds.X, e.MarginBounds.Y + e.MarginBounds.Height - pageFontSize.Height), new PointF(e.MarginBounds.X + e.MarginBounds.Width, e.MarginBounds.Y + e.MarginBounds.Height - pageFontSize.Height));
-            formGraphics.DrawString((pages + 1).ToString(), versionFont, Brushes.Black, new PointF(e.MarginBounds.X + e.MarginBounds.Width - pageFontSize.Width, e.MarginBounds.Y + e.MarginBounds.Height - pageFontSize.Height));
+            formGraphics.DrawString((pages + 1).ToString(), pageFont, Brushes.Black, new PointF(e.MarginBounds.X + e.MarginBounds.Width - pageFontSize.Width, e.MarginBounds.Y + e.MarginBounds.Height - pageFontSize.Height));
             titleFont.Dispose();
             subTitleFont.Dispose();
             subInfoFont.Dispose();
-            versionFont.Dispose();
+            pageFont.Dispose();
 
             // HasMorePages makes the print engine call this handler again for the next page. Once
             // the last curve is drawn, pages and currentRepCurve go back to 0 so a later preview
@@ -682,9 +680,9 @@ namespace CompactPumpe
 
         }
 
-        internal void SendFrame(CommandSet commandSet, bool p, byte[] p_2)
+        internal void SendFrame(CommandSet command, bool write, byte[] data)
         {
-            comm.SendFrame(commandSet, p, p_2);
+            comm.SendFrame(command, write, data);
         }
 
         private void btnWriteMain_Click(object sender, EventArgs e)
