@@ -33,13 +33,12 @@ namespace AssetInstaller
 			}
 		}
 
-		private void ClearPath(string str)
+		private void ClearPath(string targetDir)
 		{
 			// Errors are swallowed without stopping uninstall; each delete has its own try, so one
 			// failed delete does not skip the others.
 			try
 			{
-				string targetDir = str;
 				string manual1Path = Path.Combine(targetDir, "manual1.pdf");
 				string manual2Path = Path.Combine(targetDir, "manual2.pdf");
 				string logoPath = Path.Combine(targetDir, "logo.png");
