@@ -141,7 +141,7 @@ namespace CompactPumpe
             else
             {
                 // Any length other than 1, 2 or 4, including 0, leaves val at 0.
-                if (length == 0x01) val = (byte)data[0x05];
+                if (length == 0x01) val = data[0x05];
                 if (length == 0x02) val = BitConverter.ToUInt16(data, 0x05);
                 if (length == 0x04) val = BitConverter.ToUInt32(data, 0x05);
             }

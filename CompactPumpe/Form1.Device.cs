@@ -109,7 +109,7 @@ namespace CompactPumpe
 			lstRed.Add(0, Convert.ToDouble(low));
 			lstRedTop.Add(0, hi);
 			lstGreen.Add(0, Convert.ToDouble(high));
-			lstYellow.Add(0, (double)msg.DesiredPressure);
+			lstYellow.Add(0, msg.DesiredPressure);
 			lstWhite.Add(0, middle);
 
 			// Only samples up to the peak are plotted; raw samples are doubled to get bar.
@@ -131,7 +131,7 @@ namespace CompactPumpe
 			lstRed.Add(dx * 2, Convert.ToDouble(low));
 			lstRedTop.Add(dx * 2, hi);
 			lstGreen.Add(dx * 2, Convert.ToDouble(high));
-			lstYellow.Add(dx * 2, (double)msg.DesiredPressure);
+			lstYellow.Add(dx * 2, msg.DesiredPressure);
 			lstWhite.Add(dx * 2, middle);
 
 			// The filled bands stack: each fill goes down to the axis, so they must be added top
@@ -482,7 +482,7 @@ namespace CompactPumpe
 		    {
 		        if (InvokeRequired)
 		        {
-		            Invoke(new Update(UpdateStatus), value, false, false);
+		            Invoke(new UpdateStatusHandler(UpdateStatus), value, false, false);
 		        }
 		        else
 		        {
@@ -491,7 +491,7 @@ namespace CompactPumpe
 		    };
 		    if (InvokeRequired)
 		    {
-		        Invoke(new Update(UpdateStatus), 0, true, false);
+		        Invoke(new UpdateStatusHandler(UpdateStatus), 0, true, false);
 		    }
 		    else
 		    {
@@ -504,7 +504,7 @@ namespace CompactPumpe
 		    {
 		        if (InvokeRequired)
 		        {
-		            Invoke(new Update(UpdateStatus), 0, false, true);
+		            Invoke(new UpdateStatusHandler(UpdateStatus), 0, false, true);
 		        }
 		        else
 		        {
@@ -697,7 +697,7 @@ namespace CompactPumpe
 			 SizeF nextHeight = g.MeasureString(ProtocolName, pHeaderFont);
 			 using (Font pTitleFont = new Font("Arial", 14))
 				 g.DrawString(ProtocolName, pTitleFont, Brushes.Black,
-					 new PointF((float)(e.MarginBounds.X), (float)(e.MarginBounds.Y)));
+					 new PointF(e.MarginBounds.X, e.MarginBounds.Y));
 			 g.DrawLine(Pens.Black, e.MarginBounds.X, e.MarginBounds.Y + nextHeight.Height,
 				 e.MarginBounds.X + e.MarginBounds.Width, e.MarginBounds.Y + nextHeight.Height);
 			 int nextY = e.MarginBounds.Y + (int)nextHeight.Height + 20;
@@ -706,10 +706,10 @@ namespace CompactPumpe
 			 // Line height of the body font is used as the vertical step.
 			 int lineHeight = (int)g.MeasureString("Date:", pBodyFont).Height;
 			 g.DrawString(lblDate2.Text + " " + txtCurveDate.Text, pBodyFont,
-					 Brushes.Black, new PointF((float)nextX, (float)nextY));
+					 Brushes.Black, new PointF(nextX, nextY));
 
 			 g.DrawString(lblSerialNumber2.Text + " " + txtSerial.Text, pBodyFont,
-					 Brushes.Black, new PointF((float)(e.MarginBounds.X), (float)nextY));
+					 Brushes.Black, new PointF(e.MarginBounds.X, nextY));
 			 nextY += lineHeight + 20;
 			 //grafik
 			 Bitmap img = zedGraphControl1.GraphPane.GetImage(e.MarginBounds.Width - 30, e.MarginBounds.Height / 3, g.DpiX);
@@ -717,36 +717,36 @@ namespace CompactPumpe
 			 nextY += img.Height + 20;
 			 img.Dispose();
 			 g.DrawString(ProtocolStatusInformation, pBodyFont,
-					 Brushes.Black, new PointF((float)(e.MarginBounds.X), (float)nextY));
+					 Brushes.Black, new PointF(e.MarginBounds.X, nextY));
 			 Font pBodyFont1 = new Font("Arial", 12);
 			 nextY = nextY + lineHeight + 20;
 			 g.DrawString(lblCounter.Text + " " + Convert.ToString(lstPressungen.SelectedItem), pBodyFont1,
-					 Brushes.Black, new PointF((float)(e.MarginBounds.X), (float)nextY));
+					 Brushes.Black, new PointF(e.MarginBounds.X, nextY));
 			 nextY = nextY + lineHeight + 20;
 			 g.DrawString(lblPerssure.Text + " " + txtCurvePressure.Text, pBodyFont1,
-					 Brushes.Black, new PointF((float)(nextX), (float)nextY));
+					 Brushes.Black, new PointF(nextX, nextY));
 			 g.DrawString(lbltotalRunningTime.Text + " " + txtCurveRunningTime.Text, pBodyFont1,
-					 Brushes.Black, new PointF((float)(e.MarginBounds.X), (float)nextY));
+					 Brushes.Black, new PointF(e.MarginBounds.X, nextY));
 			 nextY = nextY + lineHeight + 20;
 			 g.DrawString(lblMaxPerssure.Text + " " + txtCurveMaxPressure.Text, pBodyFont1,
-					 Brushes.Black, new PointF((float)(nextX), (float)nextY));
+					 Brushes.Black, new PointF(nextX, nextY));
 			 g.DrawString(lblBatteryVoltage2.Text + " " + txtCurveBatVoltage.Text, pBodyFont1,
-					 Brushes.Black, new PointF((float)(e.MarginBounds.X), (float)nextY));
+					 Brushes.Black, new PointF(e.MarginBounds.X, nextY));
 			 nextY = nextY + lineHeight + 20;
 			 g.DrawString("", pBodyFont1,
-					 Brushes.Black, new PointF((float)(nextX), (float)nextY));
+					 Brushes.Black, new PointF(nextX, nextY));
 			 g.DrawString(lblChipTemperature2.Text + " " + txtCurveChipTemp.Text, pBodyFont1,
-					 Brushes.Black, new PointF((float)(e.MarginBounds.X), (float)nextY));
+					 Brushes.Black, new PointF(e.MarginBounds.X, nextY));
 			 nextY = nextY + lineHeight + 20;
 			 g.DrawString(txtCurveError.Text, pBodyFont1,
-					 Brushes.Black, new PointF((float)(nextX), (float)nextY));
+					 Brushes.Black, new PointF(nextX, nextY));
 			 g.DrawString(lblError2.Text + " ", pBodyFont1,
-					 Brushes.Black, new PointF((float)(e.MarginBounds.X), (float)nextY));
+					 Brushes.Black, new PointF(e.MarginBounds.X, nextY));
 			 nextY = nextY + lineHeight + 20;
 			 g.DrawString(txtCurveWarning.Text, pBodyFont1,
-					 Brushes.Black, new PointF((float)(nextX), (float)nextY));
+					 Brushes.Black, new PointF(nextX, nextY));
 			 g.DrawString(lblWarning2.Text + " ", pBodyFont1,
-					 Brushes.Black, new PointF((float)(e.MarginBounds.X), (float)nextY));
+					 Brushes.Black, new PointF(e.MarginBounds.X, nextY));
 
 			 // Everything fits on one page, so no further page is requested.
 			 e.HasMorePages = false;
@@ -754,11 +754,11 @@ namespace CompactPumpe
 			 nextY = nextY + lineHeight + 20;
 
 			 g.DrawString(txtComment.Text, pBodyFont1,
-					 Brushes.Black, new RectangleF(new PointF((float)nextX, (float)nextY), new SizeF((float)(nextX - e.MarginBounds.X - 20), (float)(lineHeight * 8))));
+					 Brushes.Black, new RectangleF(new PointF(nextX, nextY), new SizeF(nextX - e.MarginBounds.X - 20, lineHeight * 8)));
 
 
 			 g.DrawString(lblComment.Text + " ", pBodyFont1,
-					 Brushes.Black, new PointF((float)(e.MarginBounds.X), (float)nextY));
+					 Brushes.Black, new PointF(e.MarginBounds.X, nextY));
 			 pHeaderFont.Dispose();
 			 pBodyFont.Dispose();
 			 pBodyFont1.Dispose();

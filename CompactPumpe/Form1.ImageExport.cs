@@ -40,12 +40,12 @@ namespace CompactPumpe {
             PointPairList pGreen = new PointPairList();
             PointPairList pWhite = new PointPairList();
             PointPairList pCur = new PointPairList();
-            double xDiff = (double)msg.StartCount * (double)50;
+            double xDiff = msg.StartCount * 50;
             pCur.Add(new PointPair(0, 0));
             // The tolerance band is DesiredPressure minus or plus the low and high derive
             // percentages. Example: 200 with 10% and 15% gives 180 and 230.
-            decimal low = (decimal)msg.DesiredPressure - (decimal)msg.DesiredPressure * numDeriveLow.Value / 100;
-            decimal high = (decimal)msg.DesiredPressure + (decimal)msg.DesiredPressure * numDeriveHigh.Value / 100;
+            decimal low = msg.DesiredPressure - msg.DesiredPressure * numDeriveLow.Value / 100;
+            decimal high = msg.DesiredPressure + msg.DesiredPressure * numDeriveHigh.Value / 100;
             // Chart top is the larger of the plotted (doubled) peak and the upper band, plus 10.
             double hMax = peak * 2 > Convert.ToDouble(high) ? peak * 2 + 10 : Convert.ToDouble(high) + 10;
             double whiteTop = msg.DesiredPressure * 0.4;
@@ -114,7 +114,7 @@ namespace CompactPumpe {
         [DllImport("DfuProgrammer")]
         private static extern int GetDeviceCount();
 
-        private delegate void Update(int perc, bool NewStatus, bool success);
+        private delegate void UpdateStatusHandler(int perc, bool NewStatus, bool success);
 
         private void checkBox1_CheckedChanged(object sender, EventArgs e) {
             dtServiceDate.Enabled = checkBox1.Checked;
@@ -155,7 +155,7 @@ namespace CompactPumpe {
                                     checkBox1.Checked = dtServiceDate.Enabled = true;
                                 } else {
                                     dtServiceDate.Value = DateTime.FromFileTimeUtc(Convert.ToInt64(node.Attributes["value"].InnerText));
-                                    checkBox1.Checked = dtServiceDate.Enabled = false;;
+                                    checkBox1.Checked = dtServiceDate.Enabled = false;
                                 }
                             }
                         }
@@ -191,10 +191,10 @@ namespace CompactPumpe {
             }
             // Either reset box clears the same operating counter.
             if (chkDelPressingCycles.Checked || chkDelServiceCounter.Checked) {
-                WriteQueue.Add(new WriteValue(CommandSet.OperatingCounter, Convert.ToInt32(0), true));
+                WriteQueue.Add(new WriteValue(CommandSet.OperatingCounter, 0, true));
             }
             if (chkDelOpHours.Checked) {
-                WriteQueue.Add(new WriteValue(CommandSet.OperatingHours, Convert.ToInt32(0), true));
+                WriteQueue.Add(new WriteValue(CommandSet.OperatingHours, 0, true));
             }
             if (chkDelGuarantee.Checked) {
                 // Clearing the guarantee queues zero service date fields after the values above,
@@ -271,8 +271,8 @@ namespace CompactPumpe {
                         g.Clear(Color.White);
                         Font titleFont = new Font("Arial", 14, System.Drawing.FontStyle.Bold);
                         SizeF titleSize = g.MeasureString(ProtocolName, titleFont);
-                        g.FillRectangle(Brushes.LightGray, (float)borders.X, borders.Y, (float)borders.Width, titleSize.Height);                        
-                        g.DrawString(ProtocolName, titleFont, Brushes.Black, new PointF((float)borders.X, (float)borders.Y));
+                        g.FillRectangle(Brushes.LightGray, borders.X, borders.Y, borders.Width, titleSize.Height);                        
+                        g.DrawString(ProtocolName, titleFont, Brushes.Black, new PointF(borders.X, borders.Y));
                         int y = borders.Y + (int)titleSize.Height + 10;
                         int h = 170;
                         int[] cols = new int[] { borders.X, borders.X + (borders.Width / 5) + 10, borders.X + (borders.Width / 5) * 2 + 10, borders.X + (borders.Width / 5) * 3 + 10, borders.X + (borders.Width / 5) * 4 + 10 };
@@ -283,31 +283,31 @@ namespace CompactPumpe {
                             Font curveFont = new Font("Arial", 12, System.Drawing.FontStyle.Bold);
                             Font curveValFont = new Font("Arial", 11, System.Drawing.FontStyle.Regular);
                             int counterHeight = (int)g.MeasureString(String.Format("#{0:D6}", repCurveIds[currentRepCurve]), curveFont).Height;
-                            g.DrawString(String.Format("#{0:D6}", repCurveIds[currentRepCurve]), curveFont, Brushes.Black, new PointF((float)cols[0], (float)y));
+                            g.DrawString(String.Format("#{0:D6}", repCurveIds[currentRepCurve]), curveFont, Brushes.Black, new PointF(cols[0], y));
                             // Curve date is stored as year offset from 2000, month, day and time as
                             // hour, minute. An invalid combination throws here.
-                            g.DrawString(new DateTime((int)selectedCurve.Date[0] + 2000, (int)selectedCurve.Date[1], (int)selectedCurve.Date[2], (int)selectedCurve.Time[0], (int)selectedCurve.Time[1], 0).ToString("g"), curveFont, Brushes.Black, new PointF((float)cols[1], (float)y));
+                            g.DrawString(new DateTime(selectedCurve.Date[0] + 2000, selectedCurve.Date[1], selectedCurve.Date[2], selectedCurve.Time[0], selectedCurve.Time[1], 0).ToString("g"), curveFont, Brushes.Black, new PointF(cols[1], y));
                             // The chart thumbnail runs from halfway between the last two columns
                             // to the right border, 90 pixels high, at the page's DPI.
-                            Bitmap curveImage = GetCurveImage(selectedCurve, Convert.ToInt32(((borders.X + borders.Width) - cols[4]) + (cols[4] - cols[3]) / 2), 90, Convert.ToInt32(g.DpiX));
+                            Bitmap curveImage = GetCurveImage(selectedCurve, ((borders.X + borders.Width) - cols[4]) + (cols[4] - cols[3]) / 2, 90, Convert.ToInt32(g.DpiX));
                             g.DrawImage(curveImage, new Point(cols[4] - (cols[4] - cols[3]) / 2 - 5, y));
                             curveImage.Dispose();
                             y += counterHeight + 5;
                             SizeF runningTimeTextSize = g.MeasureString(lbltotalRunningTime.Text, curveValFont, cols[1]-cols[0]);
-                            g.DrawString(lbltotalRunningTime.Text, curveValFont, Brushes.Black, new RectangleF(new PointF((float)cols[0], (float)y), runningTimeTextSize));
-                            TimeSpan timeSpan = TimeSpan.FromSeconds(Convert.ToDouble(selectedCurve.OperatingHours));
-                            g.DrawString(PrintTime(timeSpan), curveValFont, Brushes.Black, new PointF((float)cols[1], (float)y));
+                            g.DrawString(lbltotalRunningTime.Text, curveValFont, Brushes.Black, new RectangleF(new PointF(cols[0], y), runningTimeTextSize));
+                            TimeSpan timeSpan = TimeSpan.FromSeconds(selectedCurve.OperatingHours);
+                            g.DrawString(PrintTime(timeSpan), curveValFont, Brushes.Black, new PointF(cols[1], y));
                             SizeF desPressTextSize = g.MeasureString(lblPerssure.Text, curveValFont, cols[3]-cols[2]+30);
-                            g.DrawString(lblPerssure.Text, curveValFont, Brushes.Black, new RectangleF(new PointF((float)(cols[2]-30), y), desPressTextSize));
-                            g.DrawString(selectedCurve.DesiredPressure.ToString(), curveValFont, Brushes.Black, new PointF((float)cols[3], (float)y));
+                            g.DrawString(lblPerssure.Text, curveValFont, Brushes.Black, new RectangleF(new PointF(cols[2]-30, y), desPressTextSize));
+                            g.DrawString(selectedCurve.DesiredPressure.ToString(), curveValFont, Brushes.Black, new PointF(cols[3], y));
                             y += (int)(runningTimeTextSize.Height > desPressTextSize.Height ? runningTimeTextSize.Height : desPressTextSize.Height) + 5;
                             SizeF battVoltTitleSize = g.MeasureString(lblBatteryVolt.Text, curveValFont, cols[1] - cols[0]);
-                            g.DrawString(lblBatteryVolt.Text, curveValFont, Brushes.Black, new RectangleF(new PointF((float)cols[0], (float)y), battVoltTitleSize));
+                            g.DrawString(lblBatteryVolt.Text, curveValFont, Brushes.Black, new RectangleF(new PointF(cols[0], y), battVoltTitleSize));
                             // Battery voltage is stored in tenths of a volt, so 124 shows as 12.4.
-                            g.DrawString(((double)selectedCurve.BatteryVoltage / 10).ToString(), curveValFont, Brushes.Black, new PointF((float)cols[1], (float)y));
+                            g.DrawString(((double)selectedCurve.BatteryVoltage / 10).ToString(), curveValFont, Brushes.Black, new PointF(cols[1], y));
                             SizeF maxPressTitleSize = g.MeasureString(lblMaxPerssure.Text, curveValFont, cols[3] - cols[2] + 30);
-                            g.DrawString(lblMaxPerssure.Text, curveValFont, Brushes.Black, new RectangleF(new PointF((float)(cols[2] - 30), (float)y), maxPressTitleSize));
-                            g.DrawString(selectedCurve.MaxPressure.ToString(), curveValFont, Brushes.Black, new PointF((float)cols[3], (float)y));
+                            g.DrawString(lblMaxPerssure.Text, curveValFont, Brushes.Black, new RectangleF(new PointF(cols[2] - 30, y), maxPressTitleSize));
+                            g.DrawString(selectedCurve.MaxPressure.ToString(), curveValFont, Brushes.Black, new PointF(cols[3], y));
                             y += (int)(battVoltTitleSize.Height > maxPressTitleSize.Height ? battVoltTitleSize.Height : maxPressTitleSize.Height) + 5;
                             string statusFlag = "";
                             // The top three bits of the 16-bit warning word pick the category and
@@ -320,32 +320,32 @@ namespace CompactPumpe {
                                 case 4: statusFlag = ((selectedCurve.Warnings & 8191) != 0) ? "Akku" : ""; break;
                             }
                             SizeF warningsTextSize = g.MeasureString(statusFlag, curveFont, (cols[2] - cols[0]) - 40);
-                            g.DrawString(statusFlag, curveFont, Brushes.Orange, new RectangleF(new PointF((float)cols[0], (float)y), warningsTextSize));
+                            g.DrawString(statusFlag, curveFont, Brushes.Orange, new RectangleF(new PointF(cols[0], y), warningsTextSize));
                             statusFlag = "";
                             // Errors use the same 3/13-bit split: category 1 decodes the low bits
                             // as AkkuErrors, 2 as HardwareErrors, 4 as SystemErrors. Any other
                             // category leaves the error text empty.
                             switch (selectedCurve.Errors >> 13) {
-                                case 1: statusFlag = GetErrors(0, (AkkuErrors)(selectedCurve.Errors & 8191), 0); break;
-                                case 2: statusFlag = GetErrors(0, 0, (HardwareErrors)(selectedCurve.Errors & 8191)); break;
-                                case 4: statusFlag = GetErrors((SystemErrors)(selectedCurve.Errors & 8191), 0, 0); break;
+                                case 1: statusFlag = GetErrors(SystemErrors.no_error, (AkkuErrors)(selectedCurve.Errors & 8191), HardwareErrors.no_error); break;
+                                case 2: statusFlag = GetErrors(SystemErrors.no_error, AkkuErrors.no_error, (HardwareErrors)(selectedCurve.Errors & 8191)); break;
+                                case 4: statusFlag = GetErrors((SystemErrors)(selectedCurve.Errors & 8191), AkkuErrors.no_error, HardwareErrors.no_error); break;
                             }
                             SizeF errorsTextSize = g.MeasureString(statusFlag, curveFont, cols[4] - ((cols[4] - cols[3]) / 2) - 5 - (cols[2] - 30));
-                            g.DrawString(statusFlag, curveFont, Brushes.Red, new RectangleF(new PointF((float)cols[2] - 30, y), errorsTextSize));
+                            g.DrawString(statusFlag, curveFont, Brushes.Red, new RectangleF(new PointF(cols[2] - 30, y), errorsTextSize));
                             currentRepCurve++;
                             y += (int)(warningsTextSize.Height > errorsTextSize.Height ? warningsTextSize.Height : errorsTextSize.Height) + 5;
                             // A separator is drawn only when another curve follows on this page.
                             if (currentRepCurve < repCurves.Count && y + h + 10 < ((borders.Y + borders.Height) - 20)) {
-                                g.DrawLine(Pens.Black, new PointF((float)borders.X, (float)y), new PointF((float)(borders.X + borders.Width), (float)y));
+                                g.DrawLine(Pens.Black, new PointF(borders.X, y), new PointF(borders.X + borders.Width, y));
                                 y += 10;
                             }
                             curveFont.Dispose();
                             curveValFont.Dispose();
                         }
                         Font pageFont = new Font("Arial", 9, System.Drawing.FontStyle.Bold);
-                        SizeF pageSize = g.MeasureString((pageIndex).ToString(), pageFont);
-                        g.DrawLine(Pens.Black, new PointF((float)borders.X, (float)(borders.Y + borders.Height) - pageSize.Height), new PointF((float)(borders.X + borders.Width), (float)(borders.Y + borders.Height) - pageSize.Height));
-                        g.DrawString((pageIndex + 1).ToString(), pageFont, Brushes.Black, new PointF((float)(borders.X + borders.Width) - pageSize.Width, (float)(borders.Y + borders.Height) - pageSize.Height));
+                        SizeF pageSize = g.MeasureString(pageIndex.ToString(), pageFont);
+                        g.DrawLine(Pens.Black, new PointF(borders.X, borders.Y + borders.Height - pageSize.Height), new PointF(borders.X + borders.Width, borders.Y + borders.Height - pageSize.Height));
+                        g.DrawString((pageIndex + 1).ToString(), pageFont, Brushes.Black, new PointF(borders.X + borders.Width - pageSize.Width, borders.Y + borders.Height - pageSize.Height));
                         // Page files get a number suffix only when the report spans pages: a
                         // single page keeps the chosen name, otherwise "report.png" becomes
                         // "report1.png", "report2.png". The test uses the state after drawing, so
@@ -385,14 +385,14 @@ namespace CompactPumpe {
                 Font titleFont = new Font("Arial", 14,System.Drawing.FontStyle.Bold);
                 SizeF titleSize = g.MeasureString(ProtocolName, titleFont);
                 using (Font protocolFont = new Font("Arial", 14))
-                    g.DrawString(ProtocolName, protocolFont, Brushes.Black, new PointF((float)borders.X, (float)borders.Y));
-                g.DrawLine(Pens.Black, (float)borders.X, (float)borders.Y + titleSize.Height, (float)(borders.X + borders.Width), (float)(borders.Y) + titleSize.Height);
+                    g.DrawString(ProtocolName, protocolFont, Brushes.Black, new PointF(borders.X, borders.Y));
+                g.DrawLine(Pens.Black, borders.X, borders.Y + titleSize.Height, borders.X + borders.Width, borders.Y + titleSize.Height);
                 int y = borders.Y + (int)titleSize.Height + 20;
                 int center = borders.X + (borders.Width / 2) + 10;
                 Font curveFont = new Font("Arial", 12, System.Drawing.FontStyle.Bold);
                 int heightText = (int)g.MeasureString("Date:", curveFont).Height;
-                g.DrawString(lblDate2.Text + " " + txtCurveDate.Text, curveFont, Brushes.Black, new PointF((float)center, (float)y));
-                g.DrawString(lblSerialNumber2.Text +" "+ txtSerial.Text, curveFont, Brushes.Black, new PointF((float)borders.X, (float)y));
+                g.DrawString(lblDate2.Text + " " + txtCurveDate.Text, curveFont, Brushes.Black, new PointF(center, y));
+                g.DrawString(lblSerialNumber2.Text +" "+ txtSerial.Text, curveFont, Brushes.Black, new PointF(borders.X, y));
                 y += heightText + 20;
                 // Copies the chart as shown on screen at a third of the page height, not
                 // regenerated from data.
@@ -400,28 +400,28 @@ namespace CompactPumpe {
                 g.DrawImage(image, borders.X + 1, y);
                 y += image.Height + 20;
                 image.Dispose();
-                g.DrawString(ProtocolStatusInformation, curveFont, Brushes.Black, new PointF((float)borders.X, (float)y));
+                g.DrawString(ProtocolStatusInformation, curveFont, Brushes.Black, new PointF(borders.X, y));
                 Font curveValFont = new Font("Arial", 12);
                 y += heightText + 20;
-                g.DrawString(lblCounter.Text +" "+ Convert.ToString(lstPressungen.SelectedItem), curveValFont, Brushes.Black, new PointF((float)borders.X, (float)y));
+                g.DrawString(lblCounter.Text +" "+ Convert.ToString(lstPressungen.SelectedItem), curveValFont, Brushes.Black, new PointF(borders.X, y));
                 y += heightText + 20;
-                g.DrawString(lblPerssure.Text+" "+txtCurvePressure.Text, curveValFont, Brushes.Black, new PointF((float)center, (float)y));
-                g.DrawString(lbltotalRunningTime.Text + " " + txtCurveRunningTime.Text, curveValFont, Brushes.Black, new PointF((float)borders.X, (float)y));
+                g.DrawString(lblPerssure.Text+" "+txtCurvePressure.Text, curveValFont, Brushes.Black, new PointF(center, y));
+                g.DrawString(lbltotalRunningTime.Text + " " + txtCurveRunningTime.Text, curveValFont, Brushes.Black, new PointF(borders.X, y));
                 y += heightText + 20;
-                g.DrawString(lblMaxPerssure.Text + " " + txtCurveMaxPressure.Text, curveValFont, Brushes.Black, new PointF((float)center, (float)y));
-                g.DrawString(lblBatteryVoltage2.Text + " " + txtCurveBatVoltage.Text, curveValFont, Brushes.Black, new PointF((float)borders.X, (float)y));
+                g.DrawString(lblMaxPerssure.Text + " " + txtCurveMaxPressure.Text, curveValFont, Brushes.Black, new PointF(center, y));
+                g.DrawString(lblBatteryVoltage2.Text + " " + txtCurveBatVoltage.Text, curveValFont, Brushes.Black, new PointF(borders.X, y));
                 y += heightText + 20;
-                g.DrawString("", curveValFont, Brushes.Black, new PointF((float)center, (float)y));
-                g.DrawString(lblChipTemperature2.Text + " " + txtCurveChipTemp.Text, curveValFont, Brushes.Black, new PointF((float)borders.X, (float)y));
+                g.DrawString("", curveValFont, Brushes.Black, new PointF(center, y));
+                g.DrawString(lblChipTemperature2.Text + " " + txtCurveChipTemp.Text, curveValFont, Brushes.Black, new PointF(borders.X, y));
                 y += heightText + 20;
-                g.DrawString(txtCurveError.Text, curveValFont, Brushes.Black, new PointF((float)center, (float)y));
-                g.DrawString(lblError2.Text + " ", curveValFont, Brushes.Black, new PointF((float)borders.X, (float)y));
+                g.DrawString(txtCurveError.Text, curveValFont, Brushes.Black, new PointF(center, y));
+                g.DrawString(lblError2.Text + " ", curveValFont, Brushes.Black, new PointF(borders.X, y));
                 y += heightText + 20;
-                g.DrawString(txtCurveWarning.Text, curveValFont, Brushes.Black, new PointF((float)center, (float)y));
-                g.DrawString(lblWarning2.Text + " ", curveValFont, Brushes.Black, new PointF((float)borders.X, (float)y));
+                g.DrawString(txtCurveWarning.Text, curveValFont, Brushes.Black, new PointF(center, y));
+                g.DrawString(lblWarning2.Text + " ", curveValFont, Brushes.Black, new PointF(borders.X, y));
                 y += heightText + 20;
-                g.DrawString(txtComment.Text, curveValFont, Brushes.Black, new RectangleF(new PointF((float)center, (float)y), new SizeF((float)(center - borders.X - 20), (float)(8 * heightText))));
-                g.DrawString(lblComment.Text + " ", curveValFont, Brushes.Black, new PointF((float)borders.X, (float)y));
+                g.DrawString(txtComment.Text, curveValFont, Brushes.Black, new RectangleF(new PointF(center, y), new SizeF(center - borders.X - 20, 8 * heightText)));
+                g.DrawString(lblComment.Text + " ", curveValFont, Brushes.Black, new PointF(borders.X, y));
                 myImage.Save(sfd.FileName, System.Drawing.Imaging.ImageFormat.Png);
                 g.Dispose();
                 myImage.Dispose();

@@ -436,7 +436,7 @@ namespace CompactPumpe
             timerPolling.Enabled = false;
 
             printDialog = new Form2();
-            printDialog.Owner = (Form)this;
+            printDialog.Owner = this;
             printDialog.init();
 
             if (printDialog.ShowDialog(this) == DialogResult.OK)
@@ -575,7 +575,7 @@ namespace CompactPumpe
                 formGraphics.DrawString(new DateTime(dataCurve.Date[0] + 2000, dataCurve.Date[1], dataCurve.Date[2], dataCurve.Time[0], dataCurve.Time[1], 0).ToString("g"), subTitleFont, Brushes.Black, new PointF(rowPosX[1], textPosY));
                 // The curve image spans from the midpoint between columns 3 and 4 to the right
                 // margin and is 90 units high. It is drawn at the printer's horizontal DPI.
-                Bitmap curveImage = GetCurveImage(dataCurve, Convert.ToInt32(e.MarginBounds.X + e.MarginBounds.Width - rowPosX[4] + (rowPosX[4] - rowPosX[3]) / 2), 90, Convert.ToInt32(formGraphics.DpiX));
+                Bitmap curveImage = GetCurveImage(dataCurve, e.MarginBounds.X + e.MarginBounds.Width - rowPosX[4] + (rowPosX[4] - rowPosX[3]) / 2, 90, Convert.ToInt32(formGraphics.DpiX));
                 formGraphics.DrawImage(curveImage, new Point(rowPosX[4] - ((rowPosX[4] - rowPosX[3]) / 2) - 5, textPosY));
                 curveImage.Dispose();
                 textPosY += headingHeight + 5;
@@ -630,13 +630,13 @@ namespace CompactPumpe
                 switch (dataCurve.Errors >> 13)
                 {
                     case 1:
-                        error = GetErrors((SystemErrors)0, (AkkuErrors)(dataCurve.Errors & 0x1FFF), (HardwareErrors)0);
+                        error = GetErrors(SystemErrors.no_error, (AkkuErrors)(dataCurve.Errors & 0x1FFF), HardwareErrors.no_error);
                         break;
                     case 2:
-                        error = GetErrors((SystemErrors)0, (AkkuErrors)0, (HardwareErrors)(dataCurve.Errors & 0x1FFF));
+                        error = GetErrors(SystemErrors.no_error, AkkuErrors.no_error, (HardwareErrors)(dataCurve.Errors & 0x1FFF));
                         break;
                     case 4:
-                        error = GetErrors((SystemErrors)(dataCurve.Errors & 0x1FFF), (AkkuErrors)0, (HardwareErrors)0);
+                        error = GetErrors((SystemErrors)(dataCurve.Errors & 0x1FFF), AkkuErrors.no_error, HardwareErrors.no_error);
                         break;
                 }
                 System.Drawing.SizeF errorLabelSize = formGraphics.MeasureString(error, subTitleFont, rowPosX[4] - ((rowPosX[4] - rowPosX[3]) / 2) - 5 - (rowPosX[2] - 30));
