@@ -16,9 +16,9 @@ namespace CompactPumpe
         public object data;
         public byte[] byteData;
 
-        public Packet(CommandSet comm, CommandMode mode, object data, byte[] bytes)
+        public Packet(CommandSet command, CommandMode mode, object data, byte[] bytes)
         {
-            this.command = comm;
+            this.command = command;
             this.mode = mode;
             this.data = data;
             this.byteData = bytes;
