@@ -56,13 +56,13 @@ namespace CompactPumpe.Tests
 
         private static DateTime Day(int curve)
         {
-            return DeviceJobTests.Second.AddDays(curve < 3 ? 2 : 9);
+            return DeviceTests.Second.AddDays(curve < 3 ? 2 : 9);
         }
 
         [Fact]
         public void ReportOfTwoDaysRunsOntoASecondPage()
         {
-            string[] device = DeviceJobTests.Device.Where(l => !l.StartsWith("Curve")).Concat(
+            string[] device = DeviceTests.Device.Where(l => !l.StartsWith("Curve")).Concat(
                 Enumerable.Range(0, Count).Select(i => String.Format("Curve={0:yyyy-MM-dd} {1:D2}:{2:D2} 3600 500 501 31 252 0 0 40 10 50 120 200 240 250", Day(i), 8 + i / 4, i % 4 * 15))).ToArray();
             using (PumpRun run = new PumpRun(device))
             {
@@ -98,16 +98,16 @@ namespace CompactPumpe.Tests
         [Fact]
         public void ReportDialogBoldsThePressingDaysOfTheSameMonthInAnotherYear()
         {
-            using (PumpRun run = new PumpRun(DeviceJobTests.Device))
+            using (PumpRun run = new PumpRun(DeviceTests.Device))
             {
                 Ui.WaitFor(() => run.Get<ListBox>("lstPressungen").Items.Count > 0);
                 Form2 select = (Form2)run.Open(run.Get<Button>("lblReport").PerformClick);
                 MonthCalendar calendar = (MonthCalendar)Ui.Run(() => Ui.Find<MonthCalendar>(select, "monthCalendar1"));
                 CheckedListBox list = (CheckedListBox)Ui.Run(() => Ui.Find<CheckedListBox>(select, "lstPressungen"));
-                Ui.Run(() => calendar.SelectionStart = DeviceJobTests.First.AddYears(1));
-                Ui.Run(() => calendar.SelectionStart = DeviceJobTests.First.AddDays(19));
+                Ui.Run(() => calendar.SelectionStart = DeviceTests.First.AddYears(1));
+                Ui.Run(() => calendar.SelectionStart = DeviceTests.First.AddDays(19));
                 Ui.WaitFor(() => list.Items.Count == 2);
-                Ui.WaitFor(() => calendar.BoldedDates.Contains(DeviceJobTests.First.AddDays(19)));
+                Ui.WaitFor(() => calendar.BoldedDates.Contains(DeviceTests.First.AddDays(19)));
                 Ui.Run(() => select.Close());
             }
         }
@@ -115,7 +115,7 @@ namespace CompactPumpe.Tests
         [Fact]
         public void SinglePageHoldsTheShownCurveAndTheComment()
         {
-            using (PumpRun run = new PumpRun(DeviceJobTests.Device))
+            using (PumpRun run = new PumpRun(DeviceTests.Device))
             {
                 Ui.WaitFor(() => run.Get<TextBox>("txtCurveMaxPressure").Text != "");
                 run.Open(run.Get<Button>("lblPrintSingle").PerformClick);

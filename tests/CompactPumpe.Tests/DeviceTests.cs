@@ -7,9 +7,9 @@ using Xunit;
 namespace CompactPumpe.Tests
 {
     /// <summary>
-    /// The device jobs, with Form1 and the USB HID stand-in talking to the pump stand-in.
+    /// Form1 with a device: the USB HID stand-in talking to the pump stand-in.
     /// </summary>
-    public class DeviceJobTests
+    public class DeviceTests
     {
         // The pressings lie in the two months after this one, a year ago: months other than the
         // current one, which the calendar starts in.
