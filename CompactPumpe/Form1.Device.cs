@@ -24,8 +24,7 @@ namespace CompactPumpe
 			txtCurveDate.Text = String.Format("{0:G}", new DateTime(2000 + msg.Date[0], msg.Date[1], msg.Date[2], msg.Time[0], msg.Time[1], 0));
 			txtCurveBatVoltage.Text = (msg.BatteryVoltage / 10d).ToString();
 			txtCurveChipTemp.Text = ((int)msg.BoardTemperature).ToString();
-			TimeSpan oper = TimeSpan.FromSeconds(msg.OperatingHours);
-			txtCurveRunningTime.Text = PrintTime(oper);
+			txtCurveRunningTime.Text = PrintTime(TimeSpan.FromSeconds(msg.OperatingHours));
 			txtCurvePressure.Text = msg.DesiredPressure.ToString();
 			txtCurveMaxPressure.Text = msg.MaxPressure.ToString();
 

@@ -295,8 +295,7 @@ namespace CompactPumpe {
                             y += counterHeight + 5;
                             SizeF runningTimeTextSize = g.MeasureString(lbltotalRunningTime.Text, curveValFont, cols[1]-cols[0]);
                             g.DrawString(lbltotalRunningTime.Text, curveValFont, Brushes.Black, new RectangleF(new PointF(cols[0], y), runningTimeTextSize));
-                            TimeSpan timeSpan = TimeSpan.FromSeconds(selectedCurve.OperatingHours);
-                            g.DrawString(PrintTime(timeSpan), curveValFont, Brushes.Black, new PointF(cols[1], y));
+                            g.DrawString(PrintTime(TimeSpan.FromSeconds(selectedCurve.OperatingHours)), curveValFont, Brushes.Black, new PointF(cols[1], y));
                             SizeF desPressTextSize = g.MeasureString(lblPerssure.Text, curveValFont, cols[3]-cols[2]+30);
                             g.DrawString(lblPerssure.Text, curveValFont, Brushes.Black, new RectangleF(new PointF(cols[2]-30, y), desPressTextSize));
                             g.DrawString(selectedCurve.DesiredPressure.ToString(), curveValFont, Brushes.Black, new PointF(cols[3], y));

@@ -582,8 +582,7 @@ namespace CompactPumpe
 
                 SizeF timeLabelSize = formGraphics.MeasureString(lbltotalRunningTime.Text, subInfoFont, (rowPosX[1] - rowPosX[0]));
                 formGraphics.DrawString(lbltotalRunningTime.Text, subInfoFont, Brushes.Black, new RectangleF(new PointF(rowPosX[0], textPosY), timeLabelSize));
-                TimeSpan operatingHours = TimeSpan.FromSeconds(dataCurve.OperatingHours);
-                formGraphics.DrawString(PrintTime(operatingHours), subInfoFont, Brushes.Black, new PointF(rowPosX[1], textPosY));
+                formGraphics.DrawString(PrintTime(TimeSpan.FromSeconds(dataCurve.OperatingHours)), subInfoFont, Brushes.Black, new PointF(rowPosX[1], textPosY));
 
                 SizeF pressureLabelSize = formGraphics.MeasureString(lblPerssure.Text, subInfoFont, rowPosX[3] - rowPosX[2] + 30);
                 formGraphics.DrawString(lblPerssure.Text, subInfoFont, Brushes.Black, new RectangleF(new PointF(rowPosX[2] - 30, textPosY), pressureLabelSize));
